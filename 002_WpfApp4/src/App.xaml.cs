@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace WpfApp4
+namespace חישוב_תורני
 {
     /// <summary>
     /// Interaction logic for App.xaml

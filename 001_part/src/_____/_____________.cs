@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using חישוב_תורני.תוספות_למחלקות;
 using חישוב_תורני.מחלקות_בסיס;
-using חישוב_תורני.מחלקות_בסיס.בסיס;
+using static חישוב_תורני.מחלקות_בסיס.בסיס;
 using חישוב_תורני.חישוב.קבועים;
 
 namespace חישוב_תורני.חישוב

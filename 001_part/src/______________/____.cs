@@ -4,14 +4,14 @@ using System.Windows.Media;
 
 namespace חישוב_תורני.תוספות_למחלקות
 {
-    public class כללי
+    public static class כללי
     {
         /// <summary>
         /// Returns every ordering of the word's letters, n! strings in all. Repeated letters give
         /// repeated strings: "אב" gives "אב" and "בא", while "אא" gives "אא" twice. An empty word
         /// gives an empty list, because m is -1 and the loop never runs.
         /// </summary>
-        public static List<string> צירופים_למילה(string מילה)
+        public static List<string> צירופים_למילה(this string מילה)
         {
             var str = מילה.ToCharArray();
             return GetPer(str);
@@ -63,7 +63,7 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// childName, or the first T at all when childName is empty, and null if there is none. A T
         /// whose name does not match is not searched below.
         /// </summary>
-        public static T FindChild<T>(DependencyObject parent, string childName)
+        public static T FindChild<T>(this DependencyObject parent, string childName)
    where T : DependencyObject
         {
             // Confirm parent is valid. 
@@ -110,7 +110,7 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// Lazily yields every descendant of type T, depth-first, each parent before its own
         /// children.
         /// </summary>
-        public static IEnumerable<T> FindVisualChildren<T>(DependencyObject depObj)
+        public static IEnumerable<T> FindVisualChildren<T>(this DependencyObject depObj)
   where T : DependencyObject
         {
             if (depObj != null)

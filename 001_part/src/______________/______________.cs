@@ -133,7 +133,7 @@ namespace חישוב_תורני.תוספות_למחלקות
             }
         }
 
-        public static string טקסט_עם_מספרים_לעברית(string טקסט, Dictionary<int, string> חוקים)
+        public static string טקסט_עם_מספרים_לעברית(this string טקסט, Dictionary<int, string> חוקים)
         {
             try
             {
@@ -171,7 +171,7 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// a rearrangement of it. Each matched letter is removed, so repeats must occur equally
         /// often.
         /// </summary>
-        public static bool שלא_כסדרן(string מילה_מקורית, string מילה_לבדיקה)
+        public static bool שלא_כסדרן(this string מילה_מקורית, string מילה_לבדיקה)
         {
             try
             {

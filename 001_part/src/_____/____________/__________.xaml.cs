@@ -33,7 +33,7 @@ public partial class טבלת_דילוג
         // backgrounds from the previous result showing through.
         איפוס();
 
-        ממצא = עברית_בלבד(ממצא_);
+        ממצא = ממצא_.עברית_בלבד();
         סוג_תוצאה = סוג_תוצאה_;
 
         הצבה();
@@ -44,7 +44,7 @@ public partial class טבלת_דילוג
     {
         איפוס();
 
-        ממצא = עברית_בלבד(ממצא_);
+        ממצא = ממצא_.עברית_בלבד();
         סוג_תוצאה = סוג_תוצאה_;
         מספר_דילוג = מספר_דילוג_;
         מילת_חיפוש = מילת_חיפוש_;
@@ -124,7 +124,7 @@ public partial class טבלת_דילוג
     /// </summary>
     private void ראשי_תיבות()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -154,7 +154,7 @@ public partial class טבלת_דילוג
 
     private void סופי_תיבות()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         // The column starts at 12 because it is decremented before its first use. The word's last
         // letter therefore lands in column 11, and that cell is highlighted.
@@ -163,7 +163,7 @@ public partial class טבלת_דילוג
         {
             // The word is reversed so its last letter is written first, which lines up word
             // endings on column 11.
-            var טקסט = טקסט_הפוך(א);
+            var טקסט = א.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
@@ -190,7 +190,7 @@ public partial class טבלת_דילוג
     /// </summary>
     private void רת_סת()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 1;
         var עמודה = 6;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -226,7 +226,7 @@ public partial class טבלת_דילוג
         שורה = 2;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = טקסט_הפוך(א);
+            var טקסט = א.טקסט_הפוך();
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
                 var ב = טקסט[ג];
@@ -253,7 +253,7 @@ public partial class טבלת_דילוג
 
     private void אות_שניה()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -283,7 +283,7 @@ public partial class טבלת_דילוג
 
     private void אות_שניה_הפוך()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -292,7 +292,7 @@ public partial class טבלת_דילוג
             // The appended space becomes a leading space after reversal. Column 10 then holds the
             // second letter from the end.
             if (א.Length < 2) טקסט += " ";
-            טקסט = טקסט_הפוך(טקסט);
+            טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
@@ -314,7 +314,7 @@ public partial class טבלת_דילוג
 
     private void אות_שלישית()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -344,14 +344,14 @@ public partial class טבלת_דילוג
 
     private void אות_שלישית_הפוך()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
         {
             var טקסט = א;
             if (א.Length < 3) טקסט += " ";
-            טקסט = טקסט_הפוך(טקסט);
+            טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
@@ -373,7 +373,7 @@ public partial class טבלת_דילוג
 
     private void אות_רביעית()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -404,7 +404,7 @@ public partial class טבלת_דילוג
 
     private void אות_רביעית_הפוך()
     {
-        List<string> רשימת_טקסטים_מופרדת_לרווחים = טקסט_לרשימת_מילים(ממצא);
+        List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
         foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
@@ -414,7 +414,7 @@ public partial class טבלת_דילוג
             // from the end.
             if (א.Length < 3) טקסט += " ";
             if (א.Length < 4) טקסט += " ";
-            טקסט = טקסט_הפוך(טקסט);
+            טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
@@ -441,7 +441,7 @@ public partial class טבלת_דילוג
     /// </summary>
     private void דילוג()
     {
-        ממצא = ללא_רווח(ממצא);
+        ממצא = ממצא.ללא_רווח();
         var שורה = 0;
         var עמודה = 0;
         var אות_ = 0;

@@ -910,4 +910,20 @@ namespace חישוב_תורני.טקסטים.תנך
 
         #endregion סטטיים
     }
+
+    /// <summary>
+    /// Holds the first and last verse of a range. It is a class, so the range methods can return
+    /// null for an unknown book or portion.
+    /// </summary>
+    public class פסוק_ראשון_ואחרון
+    {
+        public פסוק פסוק_ראשון { get; set; }
+        public פסוק פסוק_אחרון { get; set; }
+
+        public פסוק_ראשון_ואחרון(פסוק פסוק_ראשון_, פסוק פסוק_אחרון_)
+        {
+            פסוק_ראשון = פסוק_ראשון_;
+            פסוק_אחרון = פסוק_אחרון_;
+        }
+    }
 }

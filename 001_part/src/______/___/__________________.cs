@@ -1,4 +1,3 @@
-using חישוב_תורני.תוספות_לאובייקטים;
 using חישוב_תורני.תוספות_למחלקות;
 using System;
 using System.Linq;
@@ -412,9 +411,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                // This fully qualified name refers to the same ספרים.תנך enum as the short form
-                // above. Both spellings select identical members, so the two styles can be mixed.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.שמות:
+                case ספרים.תנך.שמות:
                     switch (פרק)
                     {
                         case "א'":
@@ -502,7 +499,7 @@ namespace חישוב_תורני.טקסטים.תנך
                     }
                 // Like every book case, this inner switch returns on every path, its default
                 // included.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.ויקרא:
+                case ספרים.תנך.ויקרא:
                     switch (פרק)
                     {
                         case "א'":
@@ -564,7 +561,7 @@ namespace חישוב_תורני.טקסטים.תנך
                     }
                 // ז' maps to פ"ט = 80 + 9 = 89. Of all the verse counts in the file, only קע"ו in
                 // תהילים is larger.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.במדבר:
+                case ספרים.תנך.במדבר:
                     switch (פרק)
                     {
                         case "א'":
@@ -644,7 +641,7 @@ namespace חישוב_תורני.טקסטים.תנך
                     }
                 // The keys run from א' to ל"ד, the label פרקים_לספר gives for this book (30 + 4 =
                 // 34).
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.דברים:
+                case ספרים.תנך.דברים:
                     switch (פרק)
                     {
                         case "א'":
@@ -719,7 +716,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.יהושוע:
+                case ספרים.תנך.יהושוע:
                     switch (פרק)
                     {
                         case "א'":
@@ -773,7 +770,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.שופטים:
+                case ספרים.תנך.שופטים:
                     switch (פרק)
                     {
                         case "א'":
@@ -821,7 +818,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.שמואל_א:
+                case ספרים.תנך.שמואל_א:
                     switch (פרק)
                     {
                         case "א'":
@@ -889,7 +886,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.שמואל_ב:
+                case ספרים.תנך.שמואל_ב:
                     switch (פרק)
                     {
                         case "א'":
@@ -943,7 +940,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.מלכים_א:
+                case ספרים.תנך.מלכים_א:
                     switch (פרק)
                     {
                         case "א'":
@@ -993,7 +990,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.מלכים_ב:
+                case ספרים.תנך.מלכים_ב:
                     switch (פרק)
                     {
                         case "א'":
@@ -1050,7 +1047,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to ס"ו (60 + 6 = 66), the label פרקים_לספר gives for ישעיה.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.ישעיה:
+                case ספרים.תנך.ישעיה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1189,7 +1186,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to נ"ב (50 + 2 = 52), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.ירמיה:
+                case ספרים.תנך.ירמיה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1300,7 +1297,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to מ"ח (40 + 8 = 48), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.יחזקאל:
+                case ספרים.תנך.יחזקאל:
                     switch (פרק)
                     {
                         case "א'":
@@ -1402,7 +1399,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.הושע:
+                case ספרים.תנך.הושע:
                     switch (פרק)
                     {
                         case "א'":
@@ -1436,7 +1433,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.יואל:
+                case ספרים.תנך.יואל:
                     switch (פרק)
                     {
                         case "א'":
@@ -1450,7 +1447,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.עמוס:
+                case ספרים.תנך.עמוס:
                     switch (פרק)
                     {
                         case "א'":
@@ -1475,7 +1472,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The only key is א'. Any other label, even ב', returns "" through the default.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.עובדיה:
+                case ספרים.תנך.עובדיה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1483,7 +1480,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.יונה:
+                case ספרים.תנך.יונה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1497,7 +1494,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.מיכה:
+                case ספרים.תנך.מיכה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1517,7 +1514,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.נחום:
+                case ספרים.תנך.נחום:
                     switch (פרק)
                     {
                         case "א'":
@@ -1529,7 +1526,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.חבקוק:
+                case ספרים.תנך.חבקוק:
                     switch (פרק)
                     {
                         case "א'":
@@ -1541,7 +1538,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.צפניה:
+                case ספרים.תנך.צפניה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1553,7 +1550,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.חגי:
+                case ספרים.תנך.חגי:
                     switch (פרק)
                     {
                         case "א'":
@@ -1563,7 +1560,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.זכריה:
+                case ספרים.תנך.זכריה:
                     switch (פרק)
                     {
                         case "א'":
@@ -1597,7 +1594,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.מלאכי:
+                case ספרים.תנך.מלאכי:
                     switch (פרק)
                     {
                         case "א'":
@@ -1613,7 +1610,7 @@ namespace חישוב_תורני.טקסטים.תנך
                 // follows the same rules: ק"י = 110, קי"א = 111, ק"כ = 120, קמ"ט = 149. When what
                 // follows ק is one letter, the double quote goes between them. Otherwise it goes
                 // before the last letter.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.תהילים:
+                case ספרים.תנך.תהילים:
                     switch (פרק)
                     {
                         case "א'":
@@ -1926,7 +1923,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to ל"א (30 + 1 = 31), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.משלי:
+                case ספרים.תנך.משלי:
                     switch (פרק)
                     {
                         case "א'":
@@ -1995,7 +1992,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to מ"ב (40 + 2 = 42), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.איוב:
+                case ספרים.תנך.איוב:
                     switch (פרק)
                     {
                         case "א'":
@@ -2085,7 +2082,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.שיר_השירים:
+                case ספרים.תנך.שיר_השירים:
                     switch (פרק)
                     {
                         case "א'":
@@ -2107,7 +2104,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.רות:
+                case ספרים.תנך.רות:
                     switch (פרק)
                     {
                         case "א'":
@@ -2121,7 +2118,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.איכה:
+                case ספרים.תנך.איכה:
                     switch (פרק)
                     {
                         case "א'":
@@ -2137,7 +2134,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.קהלת:
+                case ספרים.תנך.קהלת:
                     switch (פרק)
                     {
                         case "א'":
@@ -2167,7 +2164,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.אסתר:
+                case ספרים.תנך.אסתר:
                     switch (פרק)
                     {
                         case "א'":
@@ -2194,7 +2191,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to י"ב (10 + 2 = 12), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.דניאל:
+                case ספרים.תנך.דניאל:
                     switch (פרק)
                     {
                         case "א'":
@@ -2224,7 +2221,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.עזרא:
+                case ספרים.תנך.עזרא:
                     switch (פרק)
                     {
                         case "א'":
@@ -2251,7 +2248,7 @@ namespace חישוב_תורני.טקסטים.תנך
                         default:
                             return "";
                     }
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.נחמיה:
+                case ספרים.תנך.נחמיה:
                     switch (פרק)
                     {
                         case "א'":
@@ -2285,7 +2282,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to כ"ט (20 + 9 = 29), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.דברי_הימים_א:
+                case ספרים.תנך.דברי_הימים_א:
                     switch (פרק)
                     {
                         case "א'":
@@ -2350,7 +2347,7 @@ namespace חישוב_תורני.טקסטים.תנך
                             return "";
                     }
                 // The keys run from א' to ל"ו (30 + 6 = 36), matching פרקים_לספר.
-                case חישוב_תורני.טקסטים.תנך.ספרים.תנך.דברי_הימים_ב:
+                case ספרים.תנך.דברי_הימים_ב:
                     switch (פרק)
                     {
                         case "א'":
