@@ -97,8 +97,18 @@ namespace חישוב_תורני.LoggerViewer
 
 		#region Private Methods
 
+		/// <summary>
+		/// Shows each line as it is written. Log raises this on the logging thread, with the line
+		/// as sender, so the row is added on the UI thread.
+		/// </summary>
 		private void PrintMessage(object sender, EventArgs e)
 		{
+			Dispatcher.BeginInvoke(new Action(() =>
+			{
+				var row = ViewerRow.StringToViewerRow(sender.ToString());
+				row.Color = GetRowColorLevel(row.GetLogLevelEnum());
+				lstViewerRows.Add(row);
+			}));
 		}
 
 		private void SetLogFile(string logPath)

@@ -10,7 +10,7 @@ namespace חישוב_תורני.פקדים.ראשי
     {
        
         /// <summary>
-        /// Only loads its XAML, whose layout is an empty grid.
+        /// Only loads its XAML, which hosts the search for letter runs.
         /// </summary>
         public מחקר()
         {

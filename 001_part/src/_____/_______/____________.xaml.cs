@@ -15,10 +15,12 @@ namespace חישוב_תורני.פקדים.דילוגים
             InitializeComponent();
         }
         /// <summary>
-        /// Currently does nothing with the list it gets.
+        /// Lists the words searched so far; choosing one shows its results.
         /// </summary>
         public void הצבת_טקסטים(List<תוצאות_דילוגים> רשימה)
         {
+            lstטקסטים.ItemsSource = רשימה;
+            lstטקסטים.Items.Refresh();
         }
         public void הצבת_תוצאות(תוצאות_דילוגים תוצאות)
         {
@@ -36,6 +38,8 @@ namespace חישוב_תורני.פקדים.דילוגים
 
         private void lstטקסטים_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (lstטקסטים.SelectedItem is תוצאות_דילוגים תוצאות)
+                הצבת_תוצאות(תוצאות);
         }
     }
 }

@@ -256,7 +256,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
         }
 
         private void txtאותיות_מסתתרות_MouseDoubleClick(object sender, MouseButtonEventArgs e) {
-
+            לחיצה_כפולה_על_תיבת_טקסט_Event(this.txtאותיות_מסתתרות.Text, e);
         }
     }
 }
