@@ -16,8 +16,8 @@ namespace חישוב_תורני.פקדים.בקיאות.לחצנים
     public partial class הכל : UserControl
     {
         /// <summary>
-        /// Raised for a selection in any of the three child panels. The sender is the child
-        /// control.
+        /// Raised for a selection in any of the three child panels. The sender is the chosen
+        /// range, as the child panel raised it.
         /// </summary>
         public event EventHandler הצבת_פסוקים;
 
@@ -50,8 +50,7 @@ namespace חישוב_תורני.פקדים.בקיאות.לחצנים
 
         private void הצבה(object sender, EventArgs e)
         {
-            // The child control is passed on as the sender, so listeners can tell which panel
-            // raised the event.
+            // The range is passed on as the sender; its type tells verses from mishnayot.
             if (הצבת_פסוקים != null) הצבת_פסוקים(sender, e);
         }
     }
