@@ -64,6 +64,7 @@ public partial class הצגה : UserControl
         coxהצגה.SelectedIndex = מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.הצגה;
         coxהתחלה_סוף.SelectedIndex = מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.התחלה_סוף;
         cbxמקור_קצר.IsChecked = מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.מקור_פסוק_קצר;
+        cbxפסוק_אחרון.IsChecked = מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.כולל_פסוק_אחרון;
         // The tab is restored from the same stored index as coxהתחלה_סוף.
         tabהתחלה_סוף.SelectedIndex = מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.התחלה_סוף;
     }
