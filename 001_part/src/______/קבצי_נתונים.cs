@@ -25,12 +25,13 @@ namespace חישוב_תורני.טקסטים
 
         /// <summary>
         /// The records keyed by their first fields joined with tabs; a record with no field after
-        /// the key is left out, and a later record of the same key replaces an earlier one.
+        /// the key or an empty last field is left out, and a later record of the same key
+        /// replaces an earlier one.
         /// </summary>
         public static Dictionary<string, string[]> רשומות_לפי_מפתח(string שם_קובץ, int שדות_מפתח)
         {
             var רשומות_ = new Dictionary<string, string[]>();
-            foreach (var רשומה in רשומות(שם_קובץ).Where(ר => ר.Length > שדות_מפתח))
+            foreach (var רשומה in רשומות(שם_קובץ).Where(ר => ר.Length > שדות_מפתח && ר.Last() != ""))
                 רשומות_[string.Join("\t", רשומה.Take(שדות_מפתח))] = רשומה;
             return רשומות_;
         }
