@@ -1,6 +1,7 @@
 using Xunit;
 using חישוב_תורני.חישוב;
 using חישוב_תורני.חישוב.קבועים;
+using חישוב_תורני.תוספות_למחלקות;
 
 namespace חישוב_תורני.Tests
 {
@@ -28,6 +29,15 @@ namespace חישוב_תורני.Tests
         public void גימטריה_של_מילה(סוגי_גימטריה סוג, int ערך)
         {
             Assert.Equal(ערך, חישוב_גימטריה.חישוב_בודדים(סוג, "שלום"));
+        }
+
+        // The values the extended view shows: one for every listed type.
+        [Fact]
+        public void כל_הגימטריות_של_מילה()
+        {
+            var הכל = חישוב_גימטריה.חשב_הכל("שלום");
+            Assert.Equal(רשימות.רשימת_סוגי_גימטריות(), הכל.Keys);
+            Assert.Equal(376, הכל[סוגי_גימטריה.רגיל]);
         }
 
         [Fact]
