@@ -313,7 +313,7 @@ namespace חישוב_תורני.פקדים.חיפוש_ממצאים
                     רשימת_מילים_משנה = משנה_.Split(תוספות_למחלקות.תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 // The calculate button and the skip range are disabled while searches run.
-                // עצירת_חישוב turns them back on after each awaited search.
+                // עצירת_חישוב turns them back on after each awaited search and when the run ends.
                 btnחשב.IsEnabled = false;
                 numדילוג_התחלה.IsEnabled = false;
                 numדילוג_סוף.IsEnabled = false;
@@ -540,12 +540,14 @@ namespace חישוב_תורני.פקדים.חיפוש_ממצאים
                 #endregion
                 // The progress panel is collapsed only after every chosen search has finished.
                 spnlמחושבים.Visibility = System.Windows.Visibility.Collapsed;
+                עצירת_חישוב();
             }
             catch (Exception ex)
             {
                 // Any exception from a search or an event handler ends the whole run here. This is
                 // an async void handler, so nothing reaches the caller.
                 spnlמחושבים.Visibility = System.Windows.Visibility.Collapsed;
+                עצירת_חישוב();
                 LoggerBL.Log.Fatal("שגיאה התרחשה בזמן חישוב חיפוש ממצאים");
                 LoggerBL.Log.Fatal(ex);
             }
