@@ -16,7 +16,7 @@ namespace חישוב_תורני
     {
         בסיס מחלקת_בסיס;
 
-        LogLevel oldLogLevel;
+        LogLevel oldLogLevel = LogLevel.Debug;
 
         public MainWindow()
         {
@@ -138,8 +138,7 @@ namespace חישוב_תורני
                     Log.Info("מצב לוג: מופעל");
 
                     // A level of Non turns logging on at Debug. Otherwise the level saved at the
-                    // last uncheck is restored, which before any uncheck is the enum's default
-                    // value.
+                    // last uncheck is restored, which before any uncheck is Debug.
                     if (Log.Level == LogLevel.Non)
                         Log.Level = LogLevel.Debug;
                     else

@@ -201,7 +201,7 @@ namespace חישוב_תורני.LoggerViewer
 				int selectedIndex = (e.OriginalSource as ComboBox).SelectedIndex;
 				string content = (coxרמת_לוג.Items[selectedIndex] as ComboBoxItem).Content.ToString();
 
-				Log.Level = ViewerHelper.Translate(content);
+				Log.Level = ViewerHelper.Translate(ViewerHelper.Translate(content, "HE"));
 				// Resets the box to the level Log actually holds after Translate.
 				SetCoxLogLevel();
 				// מחלקת_בסיס stays null until אתחול runs. Until then the level changes Log only
