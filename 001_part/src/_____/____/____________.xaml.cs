@@ -56,8 +56,9 @@ namespace חישוב_תורני.פקדים.ראשי
             txtמקור_חיפוש_ממצאים.Text = ממצא_.מקור;
             txtטקסט_נבחר_חיפוש_ממצאים.Text = ממצא_.טקסט;
             txtמילים.Text = ממצא_.מילים;
-            // The skip grid is rebuilt from the finding's words and its fixed result type.
-            ctrlטבלת_דילוג.שינוי_טבלת_דילוג(ממצא_.מילים, ממצא_.סוג_תוצאה_קבוע);
+            // The skip grid is rebuilt from the finding's words, its fixed result type, its skip
+            // and the searched word.
+            ctrlטבלת_דילוג.שינוי_טבלת_דילוג(ממצא_.מילים, ממצא_.סוג_תוצאה_קבוע, ממצא_.דילוג, ctrlהגדרות.מילת_חיפוש);
         }
 
         /// <summary>

@@ -35,12 +35,12 @@ namespace חישוב_תורני.מחלקות_בסיס.אובייקטי_עזר
         }
 
         /// <summary>
-        /// In skip findings, סוג_תוצאה is fixed to "דילוג" and סוג_תוצאה_קבוע keeps the enum's
-        /// default value.
+        /// In skip findings, סוג_תוצאה is fixed to "דילוג" and סוג_תוצאה_קבוע to דילוג.
         /// </summary>
         public ממצא(string מילים, string מקור, string טקסט, int דילוג)
         {
             סוג_תוצאה = "דילוג";
+            סוג_תוצאה_קבוע = סוג_תוצאה_חיפוש_ממצאים.דילוג;
             this.מילים = מילים;
             this.מקור = מקור;
             this.טקסט = טקסט;
