@@ -25,7 +25,12 @@ namespace חישוב_תורני.מידע_והסברים
         public טבלת_פסוקי_בינו()
         {
             InitializeComponent();
+            numמספר_התחלתי.Minimum = 1;
+            numמספר_התחלתי.Maximum = מספר_פסוקים_בתורה;
+            numמספר_סופי.Minimum = 1;
+            numמספר_סופי.Maximum = מספר_פסוקים_בתורה;
             numמספר_סופי.NumValue = מספר_פסוקים_בתורה;
+            numמספר_התחלתי.NumValue = 1;
             אתחול_טבלה();
         }
 

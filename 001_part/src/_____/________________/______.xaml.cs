@@ -33,6 +33,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         public הגדרות()
         {
             InitializeComponent();
+            numמספר.Maximum = int.MaxValue;
         }
 
         /// <summary>

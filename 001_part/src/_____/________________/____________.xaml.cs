@@ -17,6 +17,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         public  גימטריה_דומה()
         {
             InitializeComponent();
+            numמספר.Maximum = int.MaxValue;
             מילים = חישוב_תורני.טקסטים.גימטריה_דומה.רשימה;
             coxסוגי_גימטריה.ItemsSource = תוספות_למחלקות.רשימות.רשימת_גימטריות();
             coxסוגי_גימטריה.SelectedIndex = 0;

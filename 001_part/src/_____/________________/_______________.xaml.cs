@@ -27,6 +27,10 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
             // Default calculation type until אתחול overwrites it when the control opens in a tab.
             סוג_חישוב = "חומש בינו שנות דור ודור";
 
+            numמספר_פסוק.Minimum = 1;
+            numמספר_פסוק.Maximum = מספר_פסוקים_בתורה;
+            numמספר_פסוק_הפוך.Minimum = 1;
+            numמספר_פסוק_הפוך.Maximum = מספר_פסוקים_בתורה;
             numמספר_פסוק.ValueChanged += numמספר_פסוק_ValueChanged;
             numמספר_פסוק_הפוך.ValueChanged += numמספר_פסוק_הפוך_ValueChanged;
         }
