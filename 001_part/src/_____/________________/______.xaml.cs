@@ -165,7 +165,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                     // Sorting runs after duplicates are removed, so the list stays ascending and
                     // unique. Every add path keeps this order.
                     צבע_מספרים.ערכים.Sort();
-                    lstצבע_ייחודי_מספרים.ItemsSource = צבע_מספרים.ערכים;
+                    lstצבע_ייחודי_מספרים.Items.Refresh();
 
                     שמור();
                 }
@@ -188,7 +188,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 {
                     צבע_מספרים.ערכים.Add(numמספר.NumValue);
                     צבע_מספרים.ערכים.Sort();
-                    lstצבע_ייחודי_מספרים.ItemsSource = צבע_מספרים.ערכים;
+                    lstצבע_ייחודי_מספרים.Items.Refresh();
 
                     שמור();
 
@@ -218,6 +218,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                     // straight to int. Remove drops only the first matching value, and the list
                     // holds no duplicates.
                     צבע_מספרים.ערכים.Remove((int)lstצבע_ייחודי_מספרים.SelectedItem);
+                    lstצבע_ייחודי_מספרים.Items.Refresh();
 
                     שמור();
 
@@ -248,6 +249,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 if (messageBoxResult == MessageBoxResult.OK)
                 {
                     צבע_מספרים.ערכים.Clear();
+                    lstצבע_ייחודי_מספרים.Items.Refresh();
 
                     שמור();
 
@@ -341,7 +343,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                     צבע_מילים.ערכים.AddRange(מילים_ייחודיות);
                     LoggerBL.Log.Debug("ערכים אחרי: {0}", צבע_מילים.ערכים.Count);
                     צבע_מילים.ערכים.Sort();
-                    lstצבע_ייחודי_מילים.ItemsSource = צבע_מילים.ערכים;
+                    lstצבע_ייחודי_מילים.Items.Refresh();
 
                     שמור();
                 }
@@ -372,7 +374,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 {
                     צבע_מילים.ערכים.Add(txtמילה.Text);
                     צבע_מילים.ערכים.Sort();
-                    lstצבע_ייחודי_מילים.ItemsSource = צבע_מילים.ערכים;
+                    lstצבע_ייחודי_מילים.Items.Refresh();
 
                     שמור();
 
@@ -401,6 +403,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                     // The selected item is turned back into text with ToString, which returns the
                     // stored string itself.
                     צבע_מילים.ערכים.Remove(lstצבע_ייחודי_מילים.SelectedItem.ToString());
+                    lstצבע_ייחודי_מילים.Items.Refresh();
 
                     שמור();
 
@@ -429,6 +432,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 if (messageBoxResult == MessageBoxResult.OK)
                 {
                     צבע_מילים.ערכים.Clear();
+                    lstצבע_ייחודי_מילים.Items.Refresh();
 
                     שמור();
                     LoggerBL.Log.Debug("הסרת כל המילים בוצע בהצלחה");
