@@ -46,7 +46,7 @@ public partial class הצגה : UserControl
         }
     }
 
-    public bool מקור_קצר { get; set; }
+    public bool מקור_קצר => מחלקת_בסיס.קובץ_שמירה.הצגת_טקסט.מקור_פסוק_קצר;
 
     public event EventHandler הצבת_פסוקים;
     public event EventHandler הצבת_משניות;
