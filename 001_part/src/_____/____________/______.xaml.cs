@@ -126,6 +126,12 @@ namespace חישוב_תורני.פקדים.חיפוש_ממצאים
                 numדילוג_סוף.NumValue = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.סוף_דילוג;
                 numמילים.NumValue = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.הגבלת_מילים;
                 numאותיות.NumValue = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.הגבלת_אותיות;
+                // Joined only once the saved values are in, so setting the start cannot move the
+                // saved end before it is read.
+                numדילוג_התחלה.ValueChanged += numדילוג_התחלה_ValueChanged;
+                numדילוג_סוף.ValueChanged += numדילוג_סוף_ValueChanged;
+                numמילים.ValueChanged += numמילים_ValueChanged;
+                numאותיות.ValueChanged += numאותיות_ValueChanged;
                 cbxתורה.IsChecked = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.בחירת_טקסטים_.תורה;
                 cbxנביאים.IsChecked = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.בחירת_טקסטים_.נביאים;
                 cbxכתובים.IsChecked = מחלקת_בסיס.קובץ_שמירה.הגדרות_חיפוש_ממצאים.בחירת_טקסטים_.כתובים;
