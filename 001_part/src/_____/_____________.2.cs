@@ -1104,11 +1104,11 @@ namespace חישוב_תורני.חישוב
                 // Round-tripping through the word list normalises the spacing before positions are
                 // taken, so the cuts depend on word boundaries in the normalised form.
                 טקסט = תוספות_למחלקות.הרחבות.רשימת_מילים_לשורת_טקסט(תוספות_למחלקות.הרחבות.טקסט_לרשימת_מילים(טקסט));
-                // Cuts are made only at positions whose character is not a space. With הפוך the
-                // piece keeps the first Length minus i characters. Otherwise it keeps the text
-                // from i onward.
+                // Cuts are made only where the character at the cut is not a space. With הפוך the
+                // piece keeps the first Length minus i characters, and the test is on the last of
+                // them. Otherwise it keeps the text from i onward.
                 for (int i = 0; i < טקסט.Length; i++)
-                    if (טקסט[i] != ' ')
+                    if (טקסט[הפוך ? טקסט.Length - 1 - i : i] != ' ')
                     {
                         string x;
                         if (הפוך)
