@@ -473,19 +473,21 @@ namespace חישוב_תורני.חישוב
                     return 0;
                 bool wasShin = false, wasVav = false;
                 int ans = 0;
-                char temp = 'א';
+                char temp = 'א', אות = 'א';
                 foreach (char item in טקסט)
                 {
                     // 1456 to 1479 is the Unicode vowel and cantillation point block, U+05B0 to
                     // U+05C7. Points with no case in the switch add 0.
                     if (1456 <= item && item <= 1479)
                         ans += ניקוד(item, ref wasShin);
-                    // A holam sets the flag. The next shin takes 10 back off, so a holam on a shin
-                    // adds nothing net. The flag stays set across other characters until a shin
-                    // clears it.
-                    if (item == 'ש' && wasShin)
+                    else
+                        אות = item;
+                    // A holam sets the flag. When the letter it sits on is a shin, it takes the 10
+                    // back off, so a holam on a shin adds nothing net. The flag is cleared at once.
+                    if (wasShin)
                     {
-                        ans -= 10;
+                        if (אות == 'ש')
+                            ans -= 10;
                         wasShin = false;
                     }
                     // U+05BC is the dagesh or shuruk dot. It counts 10 only when the character
