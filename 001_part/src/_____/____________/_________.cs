@@ -62,9 +62,9 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                         קטע_טקסט_אות_רביעית_בפועל = בדיקה_בפועל(4, א_חיפוש, i);
 
                     // With בתוך_פסוק set, a window holding the verse-end mark ׃ anywhere but its
-                    // last character is skipped.
+                    // last non-space character is skipped.
                     if (א_חיפוש.בתוך_פסוק)
-                        if (קטע_טקסט.Contains('׃') && קטע_טקסט[קטע_טקסט.Length - 1] != '׃')
+                        if (קטע_טקסט.Contains('׃') && קטע_טקסט.TrimEnd().Last() != '׃')
                             continue;
 
                     // Advanced only for windows that pass the verse check. The finding carries the
@@ -144,7 +144,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                             קטע_טקסט += א_חיפוש.רשימת_מילים[i + j] + " ";
 
                     if (א_חיפוש.בתוך_פסוק)
-                        if (קטע_טקסט.Contains('׃') && קטע_טקסט[קטע_טקסט.Length - 1] != '׃')
+                        if (קטע_טקסט.Contains('׃') && קטע_טקסט.TrimEnd().Last() != '׃')
                             continue;
 
                     פסוק_ = פסוק_הבא(פסוק_, א_חיפוש.רשימת_מילים[i], א_חיפוש);

@@ -54,11 +54,10 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     for (int j = 0; j < מספר_תיבות; j++)
                         טקסט_לבדיקה += א_חיפוש.רשימת_מילים[i + j] + " ";
 
-                    // Every window ends with the appended space, so its last character is never
-                    // 1475. With בתוך_פסוק set, any window holding '׃' is therefore skipped. The
-                    // char overload of Contains comes from System.Linq over the string's
-                    // characters.
-                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה[טקסט_לבדיקה.Length - 1] != 1475)
+                    // With בתוך_פסוק set, a window holding '׃' (1475) anywhere but its last
+                    // non-space character is skipped. The char overload of Contains comes from
+                    // System.Linq over the string's characters.
+                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
                         continue;
 
                     // This runs after the skip above, so windows skipped for '׃' never move the
@@ -135,7 +134,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                             טקסט_לבדיקה += א_חיפוש.רשימת_מילים[i + j] + " ";
                     }
 
-                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה[טקסט_לבדיקה.Length - 1] != 1475)
+                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
                         continue;
 
                     משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
