@@ -242,13 +242,13 @@ namespace חישוב_תורני.טקסטים.תנך
         }
 
         /// <summary>
-        /// Replaces the verse string with the entry at index מספר_פסוק in the exact list. מספר_פסוק
-        /// is 0 unless it is set elsewhere. Neither יבא_פסוק nor ++ sets it, and ++ keeps the value
-        /// it copied. An index outside the list throws.
+        /// Replaces the text with the entry at index מספר_פסוק in the exact list; the location
+        /// stays. מספר_פסוק is 0 unless it is set elsewhere. Neither יבא_פסוק nor ++ sets it, and
+        /// ++ keeps the value it copied. An index outside the list throws.
         /// </summary>
         public void החלפה_לפסוק_מדוייק()
         {
-            פסוק_ = טקסטים.טקסט_מדוייק.רשימה_של_פסוקי_התורה_מדוייק.רשימה[מספר_פסוק];
+            טקסט = טקסטים.טקסט_מדוייק.רשימה_של_פסוקי_התורה_מדוייק.רשימה[מספר_פסוק];
         }
 
         #region סטטיים
@@ -895,12 +895,13 @@ namespace חישוב_תורני.טקסטים.תנך
             {
                 sb.AppendLine(ראשון_.טקסט);
                 // The test runs before ++ so that the last verse is printed before the loop ends.
-                // When the exact list is used, == compares the replaced verse string against the
-                // last verse.
+                // ++ keeps מספר_פסוק, so it is advanced here, one entry of the exact list per verse;
+                // the entry is read only for a verse still to be printed.
                 הגיע_לאחרון = ראשון_ == פסוקים.פסוק_אחרון;
                 ראשון_++;
+                ראשון_.מספר_פסוק++;
 
-                if (פסוק_מדוייק)
+                if (פסוק_מדוייק && !הגיע_לאחרון)
                     ראשון_.החלפה_לפסוק_מדוייק();
             }
             while (!הגיע_לאחרון);
