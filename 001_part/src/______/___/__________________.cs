@@ -92,27 +92,27 @@ namespace חישוב_תורני.טקסטים.תנך
                 case ספרים.פרשיות.פקודי:
                     // The list ends at מ', the same label פרקים_לספר returns for the book שמות.
                     return new string[] { "ל\"ח", "ל\"ט", "מ'" };
-                // The third book restarts at א' with seven labels, א' to ז'. ז' is shared with צו.
+                // The third book restarts at א' with six labels, א' to ו'. ו' is shared with צו.
                 case ספרים.פרשיות.ויקרא:
-                    return new string[] { "א'", "ב'", "ג'", "ד'", "ה'", "ו'", "ז'" };
+                    return new string[] { "א'", "ב'", "ג'", "ד'", "ה'", "ו'" };
                 case ספרים.פרשיות.צו:
-                    return new string[] { "ז'", "ח'", "ט'", "י'" };
+                    return new string[] { "ו'", "ז'", "ח'", "ט'" };
                 case ספרים.פרשיות.שמיני:
-                    return new string[] { "י'", "י\"א", "י\"ב", "י\"ג" };
+                    return new string[] { "ט'", "י'", "י\"א", "י\"ב" };
                 case ספרים.פרשיות.תזריע:
-                    return new string[] { "י\"ג", "י\"ד", "ט\"ו" };
+                    return new string[] { "י\"ב", "י\"ג", "י\"ד" };
                 case ספרים.פרשיות.מצורע:
-                    return new string[] { "ט\"ו", "ט\"ז", "י\"ז" };
+                    return new string[] { "י\"ד", "ט\"ו", "ט\"ז" };
                 case ספרים.פרשיות.אחרי_מות:
-                    return new string[] { "י\"ז", "י\"ח", "י\"ט", "כ'" };
+                    return new string[] { "ט\"ז", "י\"ז", "י\"ח", "י\"ט" };
                 case ספרים.פרשיות.קדושים:
-                    return new string[] { "כ'", "כ\"א", "כ\"ב" };
+                    return new string[] { "י\"ט", "כ'", "כ\"א" };
                 case ספרים.פרשיות.אמור:
-                    return new string[] { "כ\"ב", "כ\"ג", "כ\"ד", "כ\"ה", "כ\"ו" };
+                    return new string[] { "כ\"א", "כ\"ב", "כ\"ג", "כ\"ד", "כ\"ה" };
                 case ספרים.פרשיות.בהר:
-                    return new string[] { "כ\"ו", "כ\"ז" };
+                    return new string[] { "כ\"ה", "כ\"ו" };
                 case ספרים.פרשיות.בחוקותי:
-                    return new string[] { "כ\"ז", "כ\"ח" };
+                    return new string[] { "כ\"ו", "כ\"ז" };
                 // The fourth book restarts at א'.
                 case ספרים.פרשיות.במדבר:
                     return new string[] { "א'", "ב'", "ג'", "ד'" };
@@ -191,7 +191,7 @@ namespace חישוב_תורני.טקסטים.תנך
                 case ספרים.תנך.שמות:
                     return "מ'";
                 case ספרים.תנך.ויקרא:
-                    return "כ\"ח";
+                    return "כ\"ז";
                 case ספרים.תנך.במדבר:
                     return "ל\"ו";
                 case ספרים.תנך.דברים:
