@@ -87,12 +87,12 @@ namespace LoggerBL
             {
                 try
                 {
-                    // The Info call runs before logMode changes, so it is subject to the old mode.
-                    // Setting the same value writes a warning instead.
+                    // The Info call runs after logMode changes, so it logs the new state and is
+                    // subject to the new mode. Setting the same value writes a warning instead.
                     if (logMode != value)
                     {
-                        Info("מצב לוג: {0}", logMode ? "מופעל" : "כבוי");
                         logMode = value;
+                        Info("מצב לוג: {0}", logMode ? "מופעל" : "כבוי");
                     }
                     else
                     {
