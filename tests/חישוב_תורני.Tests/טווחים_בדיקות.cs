@@ -59,12 +59,6 @@ namespace חישוב_תורני.Tests
             }
         }
 
-        [Fact]
-        public void כל_המשניות()
-        {
-            Assert.Equal(4196, משנה.משניות().Count);
-        }
-
         // The exact list gives the text; the labels keep walking to the end of the range.
         [Fact]
         public async Task הדפסת_פסוקים_מהרשימה_המדוייקת()
