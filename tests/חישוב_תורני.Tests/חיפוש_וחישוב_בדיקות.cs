@@ -102,6 +102,36 @@ namespace חישוב_תורני.Tests
             Assert.Equal(צפוי, חישוב_משנה.חישוב_דילוגים_משנה(new משנה(), חיפוש).Select(מ => מ.מילים));
         }
 
+        // The last window of words is searched too.
+        [Fact]
+        public void חיפוש_בחלון_האחרון()
+        {
+            var חיפוש = new אובייקט_חיפוש
+            {
+                רשימת_מילים = new List<string> { "אבג", "דהו", "זחט", "יכל" },
+                מילה_לחיפוש = "זי",
+                ראשי_תיבות = true,
+            };
+            var צפוי = new[] { "זחט יכל " };
+            Assert.Equal(צפוי, חישוב_תנך.חישוב_תיבות_תנך(default(פסוק), חיפוש).Select(מ => מ.מילים));
+            Assert.Equal(צפוי, חישוב_משנה.חישוב_תיבות_משנה(new משנה(), חיפוש).Select(מ => מ.מילים));
+        }
+
+        // A skip end beyond the letters left in the windows keeps the findings.
+        [Fact]
+        public void סוף_דילוג_מעבר_לחלון()
+        {
+            var חיפוש = new אובייקט_חיפוש
+            {
+                רשימת_מילים = new List<string> { "אבג", "דהו", "זחט", "יכל" },
+                מילה_לחיפוש = "אגה",
+                דילוג_התחלה = 2,
+                דילוג_סוף = 40,
+            };
+            Assert.Contains(2, חישוב_תנך.חישוב_דילוגים_תנך(default(פסוק), חיפוש).Select(מ => מ.דילוג));
+            Assert.Contains(2, חישוב_משנה.חישוב_דילוגים_משנה(new משנה(), חיפוש).Select(מ => מ.דילוג));
+        }
+
         [Fact]
         public void סדר_תוצאות_דילוג()
         {

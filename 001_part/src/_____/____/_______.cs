@@ -44,7 +44,7 @@ namespace חישוב_תורני.פקדים.ראשי
         private void ctrlרשימת_תוצאות_תוצאה_נבחרה(object sender, EventArgs e)
         {
             if (sender is תוצאת_דילוג תוצאה)
-                tbl.SetTable(רשימת_אותיות_מידע, תוצאה);
+                tbl.SetTable(חיפושים.Find(חיפוש => חיפוש.תוצאות.Contains(תוצאה)).אותיות, תוצאה);
         }
 
         private async void btnחפש_Click(object sender, RoutedEventArgs e)

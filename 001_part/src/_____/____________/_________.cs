@@ -35,8 +35,8 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                 var אורך = א_חיפוש.מילה_לחיפוש.Length;
                 var תוצאות = new List<ממצא>();
                 int i;
-                // i stops before Count − אורך, so i + j never reaches past the end of the list.
-                for (i = 0; i < א_חיפוש.רשימת_מילים.Count - אורך; i++)
+                // i stops at Count − אורך, so i + j never reaches past the end of the list.
+                for (i = 0; i <= א_חיפוש.רשימת_מילים.Count - אורך; i++)
                 {
                     // Checked once per word; stopping returns what was found so far. Nothing in
                     // this class clears עצור, so while it stays set every search returns at once
@@ -128,7 +128,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                 var אורך = א_חיפוש.מילה_לחיפוש.Length;
                 var תוצאות = new List<ממצא>();
                 int i;
-                for (i = 0; i < א_חיפוש.רשימת_מילים.Count - אורך; i++)
+                for (i = 0; i <= א_חיפוש.רשימת_מילים.Count - אורך; i++)
                 {
                     if (עצור)
                     {
@@ -157,8 +157,8 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     {
                         var k = 0;
                         // Offsets are characters into the Hebrew-only window, from 0 up to
-                        // דילוג_סוף − 1.
-                        while (k < א_חיפוש.דילוג_סוף)
+                        // דילוג_סוף − 1, while a space is left from the offset on.
+                        while (k < א_חיפוש.דילוג_סוף && קטע_טקסט_בלי_ניקוד.IndexOf(' ', k) != -1)
                         {
                             var קוף_ = קטע_טקסט_בלי_ניקוד.Substring(k);
                             var מילה_אחרי_דילוג = חישוב_חילופים.דילוג(קוף_, דילוג_, א_חיפוש.מילה_לחיפוש);

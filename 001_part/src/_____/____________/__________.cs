@@ -40,9 +40,9 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                 var מספר_תיבות = א_חיפוש.מילה_לחיפוש.Length;
                 var תוצאות = new List<ממצא>();
 
-                // i + מספר_תיבות stays below Count, so every index i + j read below is in range.
-                // Example: 10 words and a 3-letter search word give starts 0 to 6.
-                for (int i = 0; i < א_חיפוש.רשימת_מילים.Count - מספר_תיבות; i++)
+                // i + מספר_תיבות stays within Count, so every index i + j read below is in range.
+                // Example: 10 words and a 3-letter search word give starts 0 to 7.
+                for (int i = 0; i <= א_חיפוש.רשימת_מילים.Count - מספר_תיבות; i++)
                 {
                     if (עצור)
                     {
@@ -117,7 +117,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                 var מספר_תיבות = א_חיפוש.מילה_לחיפוש.Length;
                 var תוצאות = new List<ממצא>();
 
-                for (int i = 0; i < א_חיפוש.רשימת_מילים.Count - מספר_תיבות; i++)
+                for (int i = 0; i <= א_חיפוש.רשימת_מילים.Count - מספר_תיבות; i++)
                 {
                     if (עצור)
                     {
@@ -142,22 +142,18 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     string טקסט_בלי_ניקוד = טקסט_לבדיקה.עברית_בלבד();
 
                     // Every skip from דילוג_התחלה to דילוג_סוף inclusive is tried at each offset
-                    // from 0 to דילוג_סוף - 1.
+                    // from 0 to דילוג_סוף - 1 that has a space left after it.
                     for (int דילוג = א_חיפוש.דילוג_התחלה; דילוג <= א_חיפוש.דילוג_סוף; דילוג++)
                     {
-                        // Offsets count characters of the stripped text, not words. An offset past
-                        // the text's length makes Substring throw, which lands in the catch and
-                        // empties all results.
-                        for (int התחלה = 0; התחלה < א_חיפוש.דילוג_סוף; התחלה++)
+                        // Offsets count characters of the stripped text, not words.
+                        for (int התחלה = 0; התחלה < א_חיפוש.דילוג_סוף && טקסט_בלי_ניקוד.IndexOf(' ', התחלה) != -1; התחלה++)
                         {
                             string טקסט = טקסט_בלי_ניקוד.Substring(התחלה);
 
                             var תוצאה = חישוב_חילופים.דילוג(טקסט, דילוג, א_חיפוש.מילה_לחיפוש);
 
                             // Cheap filter on the shifted text. The part before its first space
-                            // must contain the first letter of מילה_לחיפוש somewhere in it. With
-                            // no space in טקסט, IndexOf gives -1 and Substring throws, which ends
-                            // the whole search in the catch below.
+                            // must contain the first letter of מילה_לחיפוש somewhere in it.
                             if (!טקסט.Substring(0, טקסט.IndexOf(' ')).Contains(א_חיפוש.מילה_לחיפוש[0])) continue;
 
                             // Without שלא_כסדרן, the letters must equal מילה_לחיפוש exactly after

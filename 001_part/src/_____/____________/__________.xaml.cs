@@ -437,7 +437,8 @@ public partial class טבלת_דילוג
     /// <summary>
     /// Spaces are removed, then rows are filled with exactly the skip-number cells each. With skip
     /// 7 and 20 letters, rows 1 and 2 hold 7 letters each and row 3 holds 6, so each column shows
-    /// letters 7 apart. Nothing is highlighted.
+    /// letters 7 apart. A skip wider than the grid passes over the letters with no cell, so each
+    /// row still starts a skip further on. Nothing is highlighted.
     /// </summary>
     private void דילוג()
     {
@@ -454,10 +455,8 @@ public partial class טבלת_דילוג
                 foreach (var child in tlp.Children)
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                         if (אות_ < ממצא.Length)
-                        {
                             (child as TextBlock).Text = ממצא[אות_].ToString();
-                            אות_++;
-                        }
+                אות_++;
             }
 
             עמודה = 0;
