@@ -48,6 +48,9 @@ namespace חישוב_תורני.Tests
 
             Assert.Equal("בסי", תוצאות.מילה);
             Assert.Contains(תוצאות.תוצאות, ת => ת.התחלה == 0 && ת.דילוג == 5);
+            // A two-letter word is found at the same interval, and one letter finds nothing.
+            Assert.Contains(חישוב_דילוגים.חיפוש_מילה("בס", אותיות_בראשית()).תוצאות, ת => ת.התחלה == 0 && ת.דילוג == 5);
+            Assert.Empty(חישוב_דילוגים.חיפוש_מילה("ב", אותיות_בראשית()).תוצאות);
         }
 
         [Fact]

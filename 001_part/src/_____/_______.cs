@@ -36,6 +36,8 @@ namespace חישוב_תורני.חישוב
             תוצאות.מילה = מילה;
             תוצאות.אותיות = אותיות;
             var מספר_אותיות = מילה.Length;
+            // A word of fewer than two letters has no interval to search.
+            if (מספר_אותיות < 2) return מיון_והחזרה(תוצאות);
             for (Int32 i = 0; i < אותיות.Count - מספר_אותיות; i++)
             {
                 // The stop flag is checked at every loop level, so stopping returns the matches
@@ -57,7 +59,9 @@ namespace חישוב_תורני.חישוב
                             // of the second letter. For example, a first letter at 10 and a second
                             // at 17 give interval 7.
                             var דילוג = ii - i;
-                            var חיפוש = 2;
+                            // The check starts at the second letter, so a two-letter word is
+                            // recorded there.
+                            var חיפוש = 1;
                             for (; חיפוש < מספר_אותיות; חיפוש++)
                             {
                                 if (חישוב_דילוגים.עצירת_חישוב) return מיון_והחזרה(תוצאות);

@@ -105,10 +105,11 @@ namespace חישוב_תורני.פקדים.כללי
 				// typed.
 				txtNum.Text = NumValue.ToString();
 			}
-			else if (setNumberOnText)
+			else if (setNumberOnText && e == null)
 			{
-				setNumberOnText = false;
-				// Here the sender is the int passed by SetNumberOnText.
+				// Here the sender is the int passed by SetNumberOnText. The flag stays set until
+				// that method returns, so the TextChanged that this write raises leaves NumValue
+				// alone.
 				txtNum.Text = sender.ToString();
 			}
 		}

@@ -49,7 +49,7 @@ namespace חישוב_תורני.פקדים.ראשי
 
         private async void btnחפש_Click(object sender, RoutedEventArgs e)
         {
-            if (string.IsNullOrEmpty(txt.Text)) return;
+            if (string.IsNullOrEmpty(txt.Text) || coxחיפוש_בטקסטים.SelectedItem == null) return;
             string מילה = txt.Text.עברית_בלבד();
             // The button stays disabled until the search returns, which keeps searches from
             // overlapping.

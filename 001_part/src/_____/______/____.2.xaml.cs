@@ -237,6 +237,8 @@ namespace חישוב_תורני.פקדים.בקיאות
         
         void Sort(object sender, RoutedEventArgs e)
         {
+                if (רשימת_פסוקים == null) return;
+
                 GridViewColumnHeader gridViewColumnHeader = sender as GridViewColumnHeader;
                 string sortBy = gridViewColumnHeader.Tag.ToString();
                 // Sorts the full list in place, not the filtered one, so a filtered view is

@@ -276,14 +276,17 @@ namespace חישוב_תורני.פקדים.בקיאות
                 {
                     case 0:
                         אובייקט = lstפרשיות.SelectedItem as מניין_הפסוקים;
+                        lst_SelectionChanged(lstפרשיות, e);
                         break;
 
                     case 1:
                         אובייקט = lstתנך.SelectedItem as מניין_הפסוקים;
+                        lst_SelectionChanged(lstתנך, e);
                         break;
 
                     case 2:
                         אובייקט = lstמשניות.SelectedItem as מניין_הפסוקים;
+                        lst_SelectionChanged(lstמשניות, e);
                         break;
                 }
 

@@ -218,7 +218,7 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
 
             try
             {
-                ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך(coxספר_מ.Text);
+                ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך((coxספר_מ.SelectedItem ?? coxספר_מ.Text).ToString());
                 int int_index = (e.OriginalSource as ComboBox).SelectedIndex;
                 if (int_index == -1) return;
                 string str_selected_index = coxפרק_מ.Items[int_index].ToString();
@@ -265,9 +265,9 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                     else coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
                 }
 
-                // Rebuilding the verse list here follows the chapter text, which the selection
-                // handler has already set by this point.
-                coxפסוק_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, coxפרק_מ.Text));
+                // The verse list follows the selected chapter, since the box text still holds
+                // the previous chapter while the selection changes.
+                coxפסוק_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(str_verses);
                 coxפסוק_מ.Text = coxפסוק_מ.Items[0].ToString();
             }
             catch (Exception ex)
@@ -282,10 +282,10 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
             try
             {
 
-                ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך(coxספר_עד.Text);
+                ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך((coxספר_עד.SelectedItem ?? coxספר_עד.Text).ToString());
 
                 //coxפסוק_עד 
-                coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, coxפרק_עד.Text));
+                coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, (coxפרק_עד.SelectedItem ?? coxפרק_עד.Text).ToString()));
                 // Selecting the first entry fires nothing on the end verse box, since it has no
                 // handler.
                 coxפסוק_עד.Text = coxפסוק_עד.Items[0].ToString();
@@ -325,7 +325,13 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                         coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
                     }
                 }
-                else coxפרק_עד_SelectedIndexChanged(sender, e);
+                else
+                {
+                    // A start in another chapter does not bound the end, so the end verse is kept.
+                    var פסוק_עד = coxפסוק_עד.Text;
+                    coxפרק_עד_SelectedIndexChanged(sender, e);
+                    coxפסוק_עד.Text = פסוק_עד;
+                }
             }
             catch (Exception ex)
             {

@@ -143,7 +143,7 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                         coxמסכת_עד.Text = coxמסכת_עד.Items[0].ToString();
                 }
 
-                coxפרק_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(טקסט_למשנה(coxמסכת_מ.Text)));
+                coxפרק_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(טקסט_למשנה(selectedMesechet)));
                 coxפרק_מ.Text = coxפרק_מ.Items[0].ToString();
             }
             catch (Exception ex)
@@ -163,7 +163,7 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                     return;
                 var selectedMesecet = coxמסכת_עד.Items[selectedIndex].ToString();
                 
-                coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(טקסט_למשנה(coxמסכת_עד.Text)));
+                coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(טקסט_למשנה(selectedMesecet)));
                 coxפרק_עד.Text = coxפרק_עד.Items[0].ToString();
             }
             catch (Exception ex)
@@ -178,7 +178,7 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
         {
             try
             {
-                var mesechetSelected = טקסט_למשנה(coxמסכת_מ.Text);
+                var mesechetSelected = טקסט_למשנה((coxמסכת_מ.SelectedItem ?? coxמסכת_מ.Text).ToString());
                 var selectedIndex = (e.OriginalSource as ComboBox).SelectedIndex;
                 if (selectedIndex == -1)
                     return;
@@ -214,8 +214,9 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                         coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(perekKatuv, perekimAhron);
                 }
                 // This replaces the paragraph list set above with the paragraphs of the chosen
-                // chapter.
-                coxמשנה_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, coxפרק_מ.Text));
+                // chapter, since the box text still holds the previous chapter while the
+                // selection changes.
+                coxמשנה_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, selectedPerek));
                 coxמשנה_מ.Text = coxמשנה_מ.Items[0].ToString();
             }
             catch (Exception ex)
@@ -230,10 +231,10 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
         {
             try
             {
-                var mesechetSelected = טקסט_למשנה(coxמסכת_עד.Text);
+                var mesechetSelected = טקסט_למשנה((coxמסכת_עד.SelectedItem ?? coxמסכת_עד.Text).ToString());
                 // The end paragraph list is rebuilt from the end tractate and end chapter, and the
                 // end resets to the first paragraph.
-                coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, coxפרק_עד.Text));
+                coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, (coxפרק_עד.SelectedItem ?? coxפרק_עד.Text).ToString()));
                 coxמשנה_עד.Text = coxמשנה_עד.Items[0].ToString();
             }
             catch (Exception ex)
@@ -278,7 +279,13 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                     }
                 }
                 else
+                {
+                    // A start in another chapter does not bound the end, so the end paragraph is
+                    // kept.
+                    var משנה_עד = coxמשנה_עד.Text;
                     coxפרק_עד_SelectedIndexChanged(sender, e);
+                    coxמשנה_עד.Text = משנה_עד;
+                }
             }
             catch (Exception ex)
             {
