@@ -47,9 +47,11 @@ namespace חישוב_תורני.Tests
         }
 
         [Fact]
-        public void חילוף_את_בש()
+        public void חילופים()
         {
             Assert.Equal("בכפי", חישוב_חילופים.חישוב_חילוף_בודד(סוגי_חילופים.את_בש, "שלום"));
+            // בן איש חי steps back from א to ץ, as its forward step takes ץ to א.
+            Assert.Equal("ץ", חישוב_חילופים.חישוב_חילוף_בודד(סוגי_חילופים.לפני_בן_איש_חי, "א"));
         }
     }
 }

@@ -59,6 +59,16 @@ namespace חישוב_תורני.Tests
             }
         }
 
+        // A place behind the one compared from is not reached going forward, with no wrap to the start.
+        [Fact]
+        public void השוואה_למקום_שלפניו()
+        {
+            Assert.Equal(0, פסוק.יבא_פסוק(ספרים.תנך.דברי_הימים_ב, "ל\"ו", "כ\"ג", true)
+                .CompareTo(פסוק.יבא_פסוק(ספרים.תנך.דברי_הימים_ב, "ל\"ו", "כ\"ב", true)));
+            Assert.Equal(0, משנה.יבא_משנה(ספרים.משניות.עוקצין, "ג'", "י\"ב", true)
+                .CompareTo(משנה.יבא_משנה(ספרים.משניות.עוקצין, "ג'", "י\"א", true)));
+        }
+
         // The exact list gives the text; the labels keep walking to the end of the range.
         [Fact]
         public async Task הדפסת_פסוקים_מהרשימה_המדוייקת()

@@ -223,12 +223,13 @@ namespace חישוב_תורני.חישוב
                 switch (אות)
                 {
                     case 'א':
-                        // א has no earlier letter, so each method wraps it differently. Any method
-                        // not named here returns an empty string, which removes א from the output.
+                        // א has no earlier letter, so each method wraps it differently. The
+                        // remaining method, בן_איש_חי, goes back to the last final, ץ, as its
+                        // forward step wraps ץ to א.
                         if (שיטה == שיטות_לפני.פענח_רזא) return "ת";
                         else if (שיטה == שיטות_לפני.ספר_הפליאה) return "ב";
                         else if (שיטה == שיטות_לפני.הארי) return "א";
-                        else return "";
+                        else return "ץ";
                     case 'ב': return "א";
                     case 'ג': return "ב";
                     case 'ד': return "ג";

@@ -153,8 +153,9 @@ namespace חישוב_תורני.טקסטים.תנך
         /// <summary>
         /// Walks forward from this verse with ++ until it reaches the argument, counting the steps.
         /// The count starts at 1, so equal verses give 1 and the following verse gives 2. The walk
-        /// only moves forward, and it also stops when the walker's verse string is "ריק". A null or
-        /// non-פסוק argument throws on the cast, which is caught and gives 0.
+        /// only moves forward, and it also stops when the walker's verse string is "ריק". An argument
+        /// behind this verse gives 0, as the walk runs past the last verse, where ++ gives a default
+        /// verse. A null or non-פסוק argument throws on the cast, which is caught and gives 0.
         /// </summary>
         public int CompareTo(object פסוק_להשוואה)
         {
@@ -163,13 +164,13 @@ namespace חישוב_תורני.טקסטים.תנך
                 פסוק פסוק_ = (פסוק)פסוק_להשוואה;
                 פסוק משווה = this;
                 int מרחק = 1;
-                while (משווה != פסוק_ && משווה.פסוק_ != "ריק")
+                while (משווה != פסוק_ && משווה.פסוק_ != "ריק" && משווה.פסוק_ != null)
                 {
                     מרחק++;
                     משווה++;
                 }
                 Log.Error("פסוק להשוואה קיבל אובייקט שהוא לא פסוק. סוג בפועל: {0}", פסוק_להשוואה.GetType());
-                return מרחק;
+                return משווה.פסוק_ == null ? 0 : מרחק;
             }
             catch (Exception ex)
             {
@@ -308,7 +309,7 @@ namespace חישוב_תורני.טקסטים.תנך
                     return מקור_קצר;
 
                 string ספר_ = מקור_קצר.Substring(0, מקור_קצר.IndexOf(':'));
-                string פרק_ = מקור_קצר.Substring(מקור_קצר.IndexOf(':') + 1, מקור_קצר.IndexOf(',') - מקור_קצר.IndexOf(':') + 1);
+                string פרק_ = מקור_קצר.Substring(מקור_קצר.IndexOf(':') + 1, מקור_קצר.IndexOf(',') - מקור_קצר.IndexOf(':') - 1);
                 string פסוק_ = מקור_קצר.Substring(מקור_קצר.IndexOf(',') + 1);
 
                 Log.Trace("מקור קצר: {0}, מקור ארוך: {1}", מקור_קצר, String.Format(" {0}: {1} {2}", ספר_, פרק_, פסוק_));

@@ -480,7 +480,8 @@ namespace חישוב_תורני.טקסטים.משנה
         /// <summary>
         /// This is not an ordering. It returns the inclusive count of passages from this one
         /// forward to the argument, walking with ++. Equal passages give 1, and a passage two steps
-        /// ahead gives 3. A non-משנה argument or an exception gives 0.
+        /// ahead gives 3. A non-משנה argument, an argument behind this one (the walk runs past the
+        /// last passage, where ++ gives a default instance) or an exception gives 0.
         /// </summary>
         public int CompareTo(object משנה_להשוואה)
         {
@@ -493,12 +494,12 @@ namespace חישוב_תורני.טקסטים.משנה
                     var מרחק_משנות = 1;
                     // The walk also stops when a reference's mishnah field is "ריק". Each step
                     // does several text lookups, so the cost grows with the distance.
-                    while (_משנה != משנה_להשוואה_ && _משנה.משנה_ != "ריק")
+                    while (_משנה != משנה_להשוואה_ && _משנה.משנה_ != "ריק" && _משנה.משנה_ != null)
                     {
                         מרחק_משנות++;
                         _משנה++;
                     }
-                    return מרחק_משנות;
+                    return _משנה.משנה_ == null ? 0 : מרחק_משנות;
                 }
                 else
                 {
