@@ -24,12 +24,14 @@ namespace LoggerBL
                 string result = string.Empty;
                 // Only the first result's Caption is used. If the query returns no rows, the
                 // result is an empty string.
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
-                foreach (ManagementObject os in searcher.Get())
-                {
-                    result = os["Caption"].ToString();
-                    break;
-                }
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem"))
+                using (ManagementObjectCollection results = searcher.Get())
+                    foreach (ManagementObject os in results)
+                    {
+                        result = os["Caption"].ToString();
+                        os.Dispose();
+                        break;
+                    }
                 return result;
             }
         }

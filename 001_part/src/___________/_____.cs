@@ -64,9 +64,8 @@ namespace חישוב_תורני.מחלקות_בסיס
             {
                 Log.Trace("שומר...");
 
-                // OpenOrCreate does not truncate. If the new graph is shorter than the old file,
-                // the old bytes stay after it.
-                using (FileStream fileStream = new FileStream(שם_קובץ, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite))
+                // Create truncates, so no bytes of a longer earlier save stay after the new graph.
+                using (FileStream fileStream = new FileStream(שם_קובץ, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                 {
                     BinaryFormatter bin = new BinaryFormatter();
                     bin.Serialize(fileStream, קובץ_שמירה);

@@ -97,8 +97,9 @@ namespace חישוב_תורני.פקדים.כללי
 
 			int num;
 
-			// Text that is not a number is left in the box without changing NumValue.
-			if (int.TryParse(txtNum.Text, out num) && !setNumberOnText)
+			// Text that is not a number is left in the box without changing NumValue, and so is
+			// the number NumValue already holds, which its own setter has just written.
+			if (int.TryParse(txtNum.Text, out num) && !setNumberOnText && num != numValue)
 			{
 				NumValue = num;
 				// The text is written back so that a clamped or wrapped value replaces what was

@@ -72,11 +72,12 @@ namespace חישוב_תורני.פקדים.בקיאות
             { 
                 if (רשימת_פסוקים == null) return;
 
-                // An empty filter restores the full list but leaves both count labels as the last
-                // filter set them.
+                // An empty filter restores the full list and its counts.
                 if (string.IsNullOrEmpty(txtסינון.Text))
                 {
                     lst.ItemsSource = רשימת_פסוקים;
+                    lblNumמספר_תוצאות_חיפוש.Text = רשימת_פסוקים.Count.ToString();
+                    lblNumמספר_תוצאות_סינון.Text = "0";
                         return;
                 }
                 
@@ -241,8 +242,8 @@ namespace חישוב_תורני.פקדים.בקיאות
 
                 GridViewColumnHeader gridViewColumnHeader = sender as GridViewColumnHeader;
                 string sortBy = gridViewColumnHeader.Tag.ToString();
-                // Sorts the full list in place, not the filtered one, so a filtered view is
-                // replaced by every verse in the chosen order. The comparer picks its type from
+                // Sorts the full list in place, not the filtered one; a filter in the box is then
+                // applied again to the sorted list. The comparer picks its type from
                 // the header Tag: only "מקור" and "פסוק" are read as strings, and every other Tag
                 // is cast to int, so a new non-int column must be added to that check.
                 רשימת_פסוקים.Sort(delegate (פסוק_לטבלת_בקיאות x, פסוק_לטבלת_בקיאות y)
@@ -266,6 +267,8 @@ namespace חישוב_תורני.פקדים.בקיאות
                 רשימת_פסוקים.CopyTo(tempList);
                 lblממויין.Text = "ממויין לפי עמודת " + sortBy;
                 lst.ItemsSource = tempList;
+                if (!string.IsNullOrEmpty(txtסינון.Text))
+                    btnסנן_Click(sender, e);
         }
     }
 }

@@ -70,6 +70,8 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
                 // The word is filtered the same way as the text in the setter, so both sides are
                 // compared in the same form.
                 טקסט_לחיפוש = טקסט_לחיפוש.עברית_בלבד();
+                // A word with no Hebrew letters is empty here, and Split would then count words.
+                if (string.IsNullOrEmpty(טקסט_לחיפוש)) return 0;
                 if (cbxבדיקה_מדוייקת.IsChecked == true)
                     טקסט_לחיפוש = string.Format(" {0} ", טקסט_לחיפוש);
 

@@ -61,15 +61,15 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     if (א_חיפוש.אות_רביעית_בפועל || א_חיפוש.אות_רביעית_בפועל_הפוך)
                         קטע_טקסט_אות_רביעית_בפועל = בדיקה_בפועל(4, א_חיפוש, i);
 
+                    // Advanced for every word, as the tracker expects, before the verse check
+                    // skips a window. The finding carries the verse of the window's first word.
+                    פסוק_ = פסוק_הבא(פסוק_, א_חיפוש.רשימת_מילים[i], א_חיפוש);
+
                     // With בתוך_פסוק set, a window holding the verse-end mark ׃ anywhere but its
                     // last non-space character is skipped.
                     if (א_חיפוש.בתוך_פסוק)
                         if (קטע_טקסט.Contains('׃') && קטע_טקסט.TrimEnd().Last() != '׃')
                             continue;
-
-                    // Advanced only for windows that pass the verse check. The finding carries the
-                    // verse of the window's first word.
-                    פסוק_ = פסוק_הבא(פסוק_, א_חיפוש.רשימת_מילים[i], א_חיפוש);
 
                     // Checks run on the Hebrew-only text, while findings show the vowelled window.
                     var קטע_טקסט_בלי_ניקוד = קטע_טקסט.עברית_בלבד();
@@ -143,11 +143,11 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                         if (i + j < א_חיפוש.רשימת_מילים.Count)
                             קטע_טקסט += א_חיפוש.רשימת_מילים[i + j] + " ";
 
+                    פסוק_ = פסוק_הבא(פסוק_, א_חיפוש.רשימת_מילים[i], א_חיפוש);
+
                     if (א_חיפוש.בתוך_פסוק)
                         if (קטע_טקסט.Contains('׃') && קטע_טקסט.TrimEnd().Last() != '׃')
                             continue;
-
-                    פסוק_ = פסוק_הבא(פסוק_, א_חיפוש.רשימת_מילים[i], א_חיפוש);
 
                     var קטע_טקסט_בלי_ניקוד = קטע_טקסט.עברית_בלבד();
 

@@ -54,16 +54,16 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     for (int j = 0; j < מספר_תיבות; j++)
                         טקסט_לבדיקה += א_חיפוש.רשימת_מילים[i + j] + " ";
 
+                    // This runs before the skip below, so windows skipped for '׃' still move the
+                    // משנה cursor word by word. The cursor follows the window's first word, so a
+                    // finding is credited to the משנה where its first word was found.
+                    משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
+
                     // With בתוך_פסוק set, a window holding '׃' (1475) anywhere but its last
                     // non-space character is skipped. The char overload of Contains comes from
                     // System.Linq over the string's characters.
                     if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
                         continue;
-
-                    // This runs after the skip above, so windows skipped for '׃' never move the
-                    // משנה cursor. The cursor follows the window's first word, so a finding is
-                    // credited to the משנה where its first word was found.
-                    משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
 
                     // The checks run on עברית_בלבד of the window, while each finding keeps the raw
                     // window text so it shows as written.
@@ -134,10 +134,10 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                             טקסט_לבדיקה += א_חיפוש.רשימת_מילים[i + j] + " ";
                     }
 
+                    משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
+
                     if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
                         continue;
-
-                    משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
 
                     string טקסט_בלי_ניקוד = טקסט_לבדיקה.עברית_בלבד();
 

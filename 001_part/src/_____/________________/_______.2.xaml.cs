@@ -81,14 +81,12 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
 
 
 
-                // This early return also skips the word marking below, so marked words are
-                // highlighted only when number colouring is switched on as well.
-                if (!מחלקת_בסיס.קובץ_שמירה.חישובים.צבע_מספר)
-                    return;
+                // Number colouring runs only when its setting is on; the word marking below has its
+                // own setting.
                 צבע_יחודי<int> טבלה = מחלקת_בסיס.קובץ_שמירה.צבע_מספרים;
                 // An empty colour table means the user defined no colours, so labels keep their
                 // current colouring.
-                if (טבלה.ערכים.Count > 0) {//לצבוע רק אם המשתמש הכניס צבעים
+                if (מחלקת_בסיס.קובץ_שמירה.חישובים.צבע_מספר && טבלה.ערכים.Count > 0) {//לצבוע רק אם המשתמש הכניס צבעים
                     // Each label is coloured by comparing the entered text with the result already
                     // placed in its box. The boxes must be filled above before these calls run.
                     lblלפני_פר.בדיקת_אותיות_חופפות_בחילופים(טקסט, txtלפני_פר.Text, טבלה);
@@ -144,6 +142,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
                     txtאכ_בי.בדיקת_סימון_בחילופים(סימונים);
                     txtאיק_בכר.בדיקת_סימון_בחילופים(סימונים);
                     txtאחס_בטע.בדיקת_סימון_בחילופים(סימונים);
+                    txtאותיות_מסתתרות.בדיקת_סימון_בחילופים(סימונים);
                 }
 
             } catch (Exception ex) {

@@ -27,8 +27,8 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
             MessageBox.Show("אנא בחר רק אופציות של מילים");
             open_window.ShowDialog();
             if (open_window.אישור) {
-                // If the choice is not a word list, the text stays empty and the word list is
-                // still rebuilt from it, replacing any list loaded before.
+                // If the choice is not a word list, the warning is shown and any list loaded
+                // before stays.
                 string raw_text = "";
                 switch (open_window.סוג) {
                     case חישוב.קבועים.סוגי_טקסטים.מילים_תורה_ללא_ניקוד:
@@ -48,7 +48,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
                     break;
                     default:
                     MessageBox.Show("אנא בחר רק אופציות של מילים");
-                    break;
+                    return;
                 }
                 רשימת_מילים = raw_text.טקסט_לרשימת_מילים();
             }

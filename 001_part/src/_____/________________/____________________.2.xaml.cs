@@ -63,6 +63,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
 
         private void numמספר_אות_ValueChanged(object sender, EventArgs e)
         {
+            מספר_רגיל = numמספר_אות.NumValue;
             if (מספר_רגיל == מספר_אותיות_בתורה + 1)
             {
                 מספר_רגיל = 1;
@@ -126,6 +127,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
 
         private void numמילה_ValueChanged(object sender, EventArgs e)
         {
+            מספר_רגיל = numמילה.NumValue;
             if (מספר_רגיל == מספר_מילים_בתורה + 1)
             {
                 מספר_רגיל = 1;
