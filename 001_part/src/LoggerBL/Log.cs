@@ -33,6 +33,10 @@ namespace LoggerBL
         /// מגדיר את מצב לוג מופעל או לא
         /// </summary>
         private static bool logMode;
+        /// <summary>
+        /// נעילת כתיבה לקובץ הלוג
+        /// </summary>
+        private static readonly object fileLock = new object();
         #endregion members
 
         #region properties
@@ -300,17 +304,21 @@ namespace LoggerBL
             {                
                 // Opens for append if the file exists, otherwise creates it. Disposing the writer
                 // also closes the stream. StreamWriter(Stream) writes UTF-8, which keeps the
-                // Hebrew text intact.
-                FileInfo fi = new FileInfo(FileName);
-                FileStream stream;
-                if (fi.Exists)
-                    stream = fi.Open(FileMode.Append, FileAccess.Write);
-                else
-                    stream = fi.Create();
-
-                using (StreamWriter writer = new StreamWriter(stream))
+                // Hebrew text intact. The file is opened unshared, so searches logging from other
+                // threads take turns.
+                lock (fileLock)
                 {
-                    writer.WriteLine(message);
+                    FileInfo fi = new FileInfo(FileName);
+                    FileStream stream;
+                    if (fi.Exists)
+                        stream = fi.Open(FileMode.Append, FileAccess.Write);
+                    else
+                        stream = fi.Create();
+
+                    using (StreamWriter writer = new StreamWriter(stream))
+                    {
+                        writer.WriteLine(message);
+                    }
                 }
 
                 // The sender is the finished line string and the EventArgs carries nothing, so

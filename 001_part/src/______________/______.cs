@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -493,9 +494,12 @@ namespace חישוב_תורני.תוספות_למחלקות
                 if (string.IsNullOrEmpty(טקסט_לחיפוש)) return 0;
 
                 טקסט_לחיפוש = עברית_בלבד(טקסט_לחיפוש);
-                // In exact mode the word must have a space on both sides, so it is only counted
-                // where spaces surround it in the cleaned text.
-                if (בדיקה_מדוייקת) טקסט_לחיפוש = $" {טקסט_לחיפוש} ";
+                // A word with no Hebrew letters is empty here, and Split would then count words.
+                if (string.IsNullOrEmpty(טקסט_לחיפוש)) return 0;
+                // In exact mode the word must have a space or an end of the text on both sides.
+                // The spaces are only looked at, so one space between two occurrences serves both.
+                if (בדיקה_מדוייקת)
+                    return Regex.Matches(עברית_בלבד(טקסט), $"(?<=^| ){Regex.Escape(טקסט_לחיפוש)}(?= |$)").Count;
 
                 // Both sides go through עברית_בלבד, so hyphens and the 1470 character in the text
                 // count as spaces, just as in the search word. Splitting on the word and taking

@@ -265,13 +265,16 @@ namespace חישוב_תורני.פקדים.בקיאות
         }
 
         /// <summary>
-        /// This also runs when a ListView inside a tab changes selection, because SelectionChanged
-        /// bubbles up to the TabControl. On the same tab it picks the same item again.
+        /// A ListView's SelectionChanged inside a tab bubbles up to the TabControl too. Only the
+        /// TabControl's own change is taken here, since the list's handler already took its own;
+        /// a selection cleared by a filter would otherwise reset the book under the old chapters.
         /// </summary>
         private void tabs_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             try
             {
+                if (e.OriginalSource != tabs) return;
+
                 switch (tabs.SelectedIndex)
                 {
                     case 0:

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using חישוב_תורני.תוספות_למחלקות;
@@ -72,13 +73,15 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
                 טקסט_לחיפוש = טקסט_לחיפוש.עברית_בלבד();
                 // A word with no Hebrew letters is empty here, and Split would then count words.
                 if (string.IsNullOrEmpty(טקסט_לחיפוש)) return 0;
+                // In exact mode the word must have a space or an end of the text on both sides.
+                // The spaces are only looked at, so one space between two occurrences serves both.
                 if (cbxבדיקה_מדוייקת.IsChecked == true)
-                    טקסט_לחיפוש = string.Format(" {0} ", טקסט_לחיפוש);
-
-                // Each occurrence adds one piece to the split, so the count is pieces minus one.
-                // For example, "אב גד אב" searched for "אב" splits into 3 pieces, giving 2.
-                // Matches do not overlap, since the split moves past each one.
-                iMatches = טקסט.Split(new[] { טקסט_לחיפוש }, StringSplitOptions.None).Length - 1;
+                    iMatches = Regex.Matches(טקסט, string.Format("(?<=^| ){0}(?= |$)", Regex.Escape(טקסט_לחיפוש))).Count;
+                else
+                    // Each occurrence adds one piece to the split, so the count is pieces minus one.
+                    // For example, "אב גד אב" searched for "אב" splits into 3 pieces, giving 2.
+                    // Matches do not overlap, since the split moves past each one.
+                    iMatches = טקסט.Split(new[] { טקסט_לחיפוש }, StringSplitOptions.None).Length - 1;
                 LoggerBL.Log.Debug("כמות מילה בטקסט. טקסט: {0}, כמות: {1}",טקסט_לחיפוש ,iMatches);
                 return iMatches;
             }

@@ -94,13 +94,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                             using (StreamReader sr = new StreamReader(חלון.קובץ, Encoding.GetEncoding("windows-1255")))
                             {
                                 טקסט = sr.ReadToEnd();
-                                // טקסטים is only re-split when the text-file option is not
-                                // checked, so a file loaded with that option already selected
-                                // leaves טקסטים from the previous choice, or null if nothing was
-                                // chosen before; the Excel export iterates טקסטים and has to see
-                                // the loaded lines.
-                                if (rbtnקובץ_טקסט.IsChecked == false)
-                                    טקסטים = טקסט.Split(תוספות_לטקסטים.פיצול_לשורות, StringSplitOptions.RemoveEmptyEntries);
+                                // טקסטים is split whichever output is checked, since the Excel
+                                // export iterates it and the user may switch to Excel after loading.
+                                טקסטים = טקסט.Split(תוספות_לטקסטים.פיצול_לשורות, StringSplitOptions.RemoveEmptyEntries);
                             }
                             break;
                     }

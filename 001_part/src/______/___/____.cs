@@ -280,7 +280,7 @@ namespace חישוב_תורני.טקסטים.תנך
                     return מקור_ארוך;
 
                 string ספר_ = מקור_ארוך.Substring(0, מקור_ארוך.IndexOf(':'));
-                string פרק_ = מקור_ארוך.Substring(מקור_ארוך.IndexOf(':') + 1, מקור_ארוך.IndexOf(',') - מקור_ארוך.IndexOf(':') + 1);
+                string פרק_ = מקור_ארוך.Substring(מקור_ארוך.IndexOf(':') + 1, מקור_ארוך.IndexOf(',') - מקור_ארוך.IndexOf(':') - 1);
                 string פסוק_ = מקור_ארוך.Substring(מקור_ארוך.IndexOf(',') + 1);
 
                 Log.Trace("מקור ארוך: {0}, מקור קצר: {1}", מקור_ארוך, String.Format(" {0}: {1} {2}", ספר_, פרק_, פסוק_));

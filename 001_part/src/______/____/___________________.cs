@@ -699,7 +699,7 @@ namespace חישוב_תורני.טקסטים.משנה
                     case "י\"ב":
                         return "ו'";
                     case "י\"ג":
-                        return "י\"ז";
+                        return "י\"ג";
                     case "י\"ד":
                         return "ט'";
                     case "ט\"ו":
