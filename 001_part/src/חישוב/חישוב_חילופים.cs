@@ -156,9 +156,9 @@ namespace חישוב_תורני.חישוב
                 if (מילוי == "ויו") return "יו";
                 // This removes every occurrence of the spelling's first character. For example,
                 // "למד" gives "מד", and "נון" gives "ו" because both נ are removed.
-                foreach (var char1 in מילוי)
-                    if (char1 != מילוי[0])
-                        value += char1;
+                foreach (var אות in מילוי)
+                    if (אות != מילוי[0])
+                        value += אות;
                 return value;
             }
             catch (Exception ex)
@@ -199,11 +199,11 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_לפני(char1, שיטה);
-                    else if ('0' <= char1 && char1 <= '9')
-                        value += ספרה_לפני_אחרי(char1, true);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_לפני(אות, שיטה);
+                    else if ('0' <= אות && אות <= '9')
+                        value += ספרה_לפני_אחרי(אות, true);
                 return value;
             }
             catch (Exception ex)
@@ -593,9 +593,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_את_בש(char1);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_את_בש(אות);
                 return value;
             }
             catch (Exception ex)
@@ -662,9 +662,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_אט_בח(char1, שיטה);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_אט_בח(אות, שיטה);
                 return value;
             }
             catch (Exception ex)
@@ -755,9 +755,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_אל_בם(char1);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_אל_בם(אות);
                 return value;
             }
             catch (Exception ex)
@@ -825,9 +825,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_אכ_בי(char1);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_אכ_בי(אות);
                 return value;
             }
             catch (Exception ex)
@@ -894,9 +894,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_איק_בכר(char1);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_איק_בכר(אות);
                 return value;
             }
             catch (Exception ex)
@@ -964,9 +964,9 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 String value = "";
-                foreach (var char1 in טקסט)
-                    if (תוספות_לטקסטים.זה_אות_עברית(char1) || char1 == ' ')
-                        value += אות_אחס_בטע(char1);
+                foreach (var אות in טקסט)
+                    if (תוספות_לטקסטים.זה_אות_עברית(אות) || אות == ' ')
+                        value += אות_אחס_בטע(אות);
                 return value;
             }
             catch (Exception ex)
