@@ -1033,7 +1033,7 @@ namespace חישוב_תורני.חישוב
             {
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
-                String s = "";
+                String מסתתרות = "";
                 // The text is reduced to Hebrew before splitting, so pairs never straddle removed
                 // characters inside a piece. Pairs also never cross piece boundaries.
                 טקסט = תוספות_למחלקות.הרחבות.עברית_בלבד(טקסט);
@@ -1043,30 +1043,30 @@ namespace חישוב_תורני.חישוב
                         if (1488 <= שורה[i] &&
                         שורה[i] <= 1514 && 1488 <= שורה[i + 1] && 1514 >= שורה[i + 1])
                         {
-                            int value, value2;
+                            int ערך_אות, ערך_הבאה;
                             if (גדול)
                             {
                                 // The letter itself is used as the enum member name. A letter that
                                 // is not a member makes Enum.Parse throw, and the whole result
                                 // becomes empty through the catch block.
-                                value = (int)Enum.Parse(typeof(גדול),
+                                ערך_אות = (int)Enum.Parse(typeof(גדול),
                                     שורה[i].ToString());
-                                value2 = (int)Enum.Parse(typeof(גדול),
+                                ערך_הבאה = (int)Enum.Parse(typeof(גדול),
                                     שורה[i + 1].ToString());
                             }
                             else
                             {
-                                value = (int)Enum.Parse(typeof(רגיל),
+                                ערך_אות = (int)Enum.Parse(typeof(רגיל),
                                     שורה[i].ToString());
-                                value2 = (int)Enum.Parse(typeof(רגיל),
+                                ערך_הבאה = (int)Enum.Parse(typeof(רגיל),
                                     שורה[i + 1].ToString());
                             }
                             // The difference is absolute, so the order of a pair does not matter.
                             // For example, letters worth 1 and 5 in either order give the letters
                             // for 4.
-                            s += תוספות_לטקסטים.מספר_לאותיות(Math.Abs(value - value2));
+                            מסתתרות += תוספות_לטקסטים.מספר_לאותיות(Math.Abs(ערך_אות - ערך_הבאה));
                         }
-                return s;
+                return מסתתרות;
             }
             catch (Exception ex)
             {
@@ -1101,7 +1101,7 @@ namespace חישוב_תורני.חישוב
                 if (string.IsNullOrEmpty(טקסט))
                     return "";
                 StringBuilder sb = new StringBuilder();
-                List<string> y=new List<string>();
+                List<string> חלקים=new List<string>();
                 // Round-tripping through the word list normalises the spacing before positions are
                 // taken, so the cuts depend on word boundaries in the normalised form.
                 טקסט = תוספות_למחלקות.הרחבות.רשימת_מילים_לשורת_טקסט(תוספות_למחלקות.הרחבות.טקסט_לרשימת_מילים(טקסט));
@@ -1111,16 +1111,16 @@ namespace חישוב_תורני.חישוב
                 for (int i = 0; i < טקסט.Length; i++)
                     if (טקסט[הפוך ? טקסט.Length - 1 - i : i] != ' ')
                     {
-                        string x;
+                        string חלק;
                         if (הפוך)
-                            x = תוספות_למחלקות.הרחבות.ללא_רווח_בסוף_שורה(טקסט.Substring(0, טקסט.Length - i));
-                        else x = תוספות_למחלקות.הרחבות.ללא_רווח_בסוף_שורה(טקסט.Substring(i, טקסט.Length - i));
-                        x = תוספות_למחלקות.הרחבות.עברית_בלבד(x);
-                        if (!string.IsNullOrEmpty(x))
-                            if (!y.Contains(x))
+                            חלק = תוספות_למחלקות.הרחבות.ללא_רווח_בסוף_שורה(טקסט.Substring(0, טקסט.Length - i));
+                        else חלק = תוספות_למחלקות.הרחבות.ללא_רווח_בסוף_שורה(טקסט.Substring(i, טקסט.Length - i));
+                        חלק = תוספות_למחלקות.הרחבות.עברית_בלבד(חלק);
+                        if (!string.IsNullOrEmpty(חלק))
+                            if (!חלקים.Contains(חלק))
                             {
-                                y.Add(x);
-                                sb.Append(x + "\n");
+                                חלקים.Add(חלק);
+                                sb.Append(חלק + "\n");
                             }
                     }
                 return sb.ToString();
@@ -1148,20 +1148,20 @@ namespace חישוב_תורני.חישוב
                 int אורך = מילה.Length;
                 // Spaces are removed, so the skip counts letters across word boundaries.
                 טקסט = תוספות_למחלקות.הרחבות.ללא_רווח(טקסט);
-                string s = "";
+                string אותיות_בדילוג = "";
                 for (int i = 0; i < טקסט.Length; i++)
                 {
-                    s = "";
+                    אותיות_בדילוג = "";
                     // Collection stops once the candidate reaches the word's length or runs past
                     // the end. For example, with skip 2 from index 1, the characters at 1, 3, 5
                     // and so on are taken.
-                    for (int j = i; j < טקסט.Length && s.Length < אורך; j += דילוג_)
-                        s += טקסט[j].ToString();
+                    for (int j = i; j < טקסט.Length && אותיות_בדילוג.Length < אורך; j += דילוג_)
+                        אותיות_בדילוג += טקסט[j].ToString();
                     // The first starting position that spells the word ends the search. The word
                     // itself is returned, not where it was found, and an empty string means it was
                     // not found.
-                    if (s == מילה)
-                        return s;
+                    if (אותיות_בדילוג == מילה)
+                        return אותיות_בדילוג;
                 }
                 return "";
             }
