@@ -250,9 +250,9 @@ namespace חישוב_תורני.חישוב
             {
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
-                string[] s = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
+                string[] מילים = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
                 int ans = 0;
-                foreach (string item in s)
+                foreach (string item in מילים)
                 {
                     if (item != "")
                     {
@@ -310,8 +310,8 @@ namespace חישוב_תורני.חישוב
                 int ans = 0;
                 if (מספר > 9)
                 {
-                    List<char> temp = מספר.ToString().ToList();
-                    foreach (char item in temp)
+                    List<char> ספרות_המספר = מספר.ToString().ToList();
+                    foreach (char item in ספרות_המספר)
                     {
                         ans += int.Parse(item.ToString());
                     }
@@ -366,8 +366,8 @@ namespace חישוב_תורני.חישוב
                 // Non-Hebrew characters are stripped first. The range check below still guards
                 // each character.
                 טקסט = טקסט.עברית_בלבד();
-                List<string> temp = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries).ToList();
-                foreach (string item in temp)
+                List<string> מילים = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries).ToList();
+                foreach (string item in מילים)
                 {
                     for (int i = 0; i < item.Length; i++)
                     {
@@ -442,15 +442,15 @@ namespace חישוב_תורני.חישוב
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
                 int ans = 0;
-                string[] temp = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in temp)
+                string[] מילים = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in מילים)
                 {
-                    int tempAns = 0;
+                    int ערך_מילה = 0;
                     if (גדול)
-                        tempAns = רגיל(item, true, false);
+                        ערך_מילה = רגיל(item, true, false);
                     else
-                        tempAns = רגיל(item, false, false);
-                    ans += tempAns * tempAns;
+                        ערך_מילה = רגיל(item, false, false);
+                    ans += ערך_מילה * ערך_מילה;
                 }
                 return ans;
             }
@@ -471,38 +471,38 @@ namespace חישוב_תורני.חישוב
             {
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
-                bool wasShin = false, wasVav = false;
+                bool היה_חולם = false, היה_דגש = false;
                 int ans = 0;
-                char temp = 'א', אות = 'א';
+                char תו_קודם = 'א', אות = 'א';
                 foreach (char item in טקסט)
                 {
                     // 1456 to 1479 is the Unicode vowel and cantillation point block, U+05B0 to
                     // U+05C7. Points with no case in the switch add 0.
                     if (1456 <= item && item <= 1479)
-                        ans += ניקוד(item, ref wasShin);
+                        ans += ניקוד(item, ref היה_חולם);
                     else
                         אות = item;
                     // A holam sets the flag. When the letter it sits on is a shin, it takes the 10
                     // back off, so a holam on a shin adds nothing net. The flag is cleared at once.
-                    if (wasShin)
+                    if (היה_חולם)
                     {
                         if (אות == 'ש')
                             ans -= 10;
-                        wasShin = false;
+                        היה_חולם = false;
                     }
                     // U+05BC is the dagesh or shuruk dot. It counts 10 only when the character
                     // before it is a vav or a space.
                     if (item == '\u05BC')
-                        wasVav = true;
-                    if (wasVav)
+                        היה_דגש = true;
+                    if (היה_דגש)
                     {
-                        wasVav = false;
-                        if (temp == 'ו' || temp == ' ')
+                        היה_דגש = false;
+                        if (תו_קודם == 'ו' || תו_קודם == ' ')
                             ans += 10;
                     }
                     // Holds the previous character for the vav check above. It starts as alef, so
                     // a dot at the very start of the text counts nothing.
-                    temp = item;
+                    תו_קודם = item;
                 }
                 return ans;
             }
@@ -516,7 +516,7 @@ namespace חישוב_תורני.חישוב
         /// <summary>
         /// Value of a single vowel point. A holam also raises the shin flag for the caller.
         /// </summary>
-        private static int ניקוד(char item, ref bool ש)
+        private static int ניקוד(char item, ref bool היה_חולם)
         {
             try
             {
@@ -543,7 +543,7 @@ namespace חישוב_תורני.חישוב
                     case 'ֳ':
                         return 36;
                     case 'ֹ':
-                        ש = true;
+                        היה_חולם = true;
                         return 10;
                     default:
                         return 0;
@@ -568,25 +568,25 @@ namespace חישוב_תורני.חישוב
                     return 0;
                 int ans = 0;
                 טקסט = טקסט.עברית_בלבד();
-                List<string> temp = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries).ToList();
-                foreach (string item in temp)
+                List<string> מילים = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries).ToList();
+                foreach (string item in מילים)
                 {
                     for (int i = 0; i < item.Length - 1; i++)
                     {
                         if (1488 <= item[i] && item[i] <= 1514 && 1488 <= item[i + 1] && item[i + 1] <= 1514)
                         {
-                            int tempG, tempG2;
+                            int ערך_אות, ערך_הבאה;
                             if (גדול)
                             {
-                                tempG = (int)Enum.Parse(typeof(קבועים.גדול), item[i].ToString());
-                                tempG2 = (int)Enum.Parse(typeof(קבועים.גדול), item[i + 1].ToString());
+                                ערך_אות = (int)Enum.Parse(typeof(קבועים.גדול), item[i].ToString());
+                                ערך_הבאה = (int)Enum.Parse(typeof(קבועים.גדול), item[i + 1].ToString());
                             }
                             else
                             {
-                                tempG = (int)Enum.Parse(typeof(קבועים.רגיל), item[i].ToString());
-                                tempG2 = (int)Enum.Parse(typeof(קבועים.רגיל), item[i + 1].ToString());
+                                ערך_אות = (int)Enum.Parse(typeof(קבועים.רגיל), item[i].ToString());
+                                ערך_הבאה = (int)Enum.Parse(typeof(קבועים.רגיל), item[i + 1].ToString());
                             }
-                            ans += Math.Abs(tempG - tempG2);
+                            ans += Math.Abs(ערך_אות - ערך_הבאה);
                         }
                     }
                 }
@@ -636,8 +636,8 @@ namespace חישוב_תורני.חישוב
         /// </summary>
         public static int אלכסון(string טקסט)
         {
-            int tempAns = חישוב_גימטריה.רגיל(טקסט, false, false);
-            return (int)(tempAns + tempAns * 0.40);
+            int ערך = חישוב_גימטריה.רגיל(טקסט, false, false);
+            return (int)(ערך + ערך * 0.40);
         }
 
         /// <summary>
@@ -660,8 +660,8 @@ namespace חישוב_תורני.חישוב
                     return 0;
                 int ans = 0;
                 טקסט = טקסט.עברית_בלבד();
-                string[] temp = טקסט.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in temp)
+                string[] מילים = טקסט.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in מילים)
                 {
                     for (int k = 0; k < item.Length; k++)
                     {
@@ -687,13 +687,13 @@ namespace חישוב_תורני.חישוב
             try
             {
                 int ans = 0;
-                int temp;
+                int הפרש;
                 if (רגיל <= 9)
-                    temp = (רגיל * 10) - רגיל;
+                    הפרש = (רגיל * 10) - רגיל;
                 else
-                    temp = רגיל - חישוב_גימטריה.קטן_קטן(רגיל);
-                List<char> temp2 = temp.ToString().ToList();
-                foreach (char item in temp2)
+                    הפרש = רגיל - חישוב_גימטריה.קטן_קטן(רגיל);
+                List<char> ספרות_ההפרש = הפרש.ToString().ToList();
+                foreach (char item in ספרות_ההפרש)
                 {
                     ans += int.Parse(item.ToString());
                 }
@@ -718,8 +718,8 @@ namespace חישוב_תורני.חישוב
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
                 int ans = 0;
-                List<string> temp = חישוב_חילופים.מילוי(טקסט, חוקים).Split(new char[] { ' ' }).ToList();
-                foreach (string item in temp)
+                List<string> מילויים = חישוב_חילופים.מילוי(טקסט, חוקים).Split(new char[] { ' ' }).ToList();
+                foreach (string item in מילויים)
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
@@ -748,8 +748,8 @@ namespace חישוב_תורני.חישוב
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
                 int ans = 0;
-                List<string> temp = חישוב_חילופים.מילוי_בלבד(טקסט, חוקים).Split(new char[] { ' ' }).ToList();
-                foreach (string item in temp)
+                List<string> מילויים = חישוב_חילופים.מילוי_בלבד(טקסט, חוקים).Split(new char[] { ' ' }).ToList();
+                foreach (string item in מילויים)
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
@@ -878,16 +878,16 @@ namespace חישוב_תורני.חישוב
             try
             {
                 int ans = 0;
-                List<char> temp = מספר.ToString().ToList();
+                List<char> ספרות_המספר = מספר.ToString().ToList();
                 int m = 1;
-                foreach (char item in temp)
+                foreach (char item in ספרות_המספר)
                 {
                     ans += m * int.Parse(item.ToString());
                     m *= 10;
                 }
                 m = 1;
-                temp.Reverse();
-                foreach (char item in temp)
+                ספרות_המספר.Reverse();
+                foreach (char item in ספרות_המספר)
                 {
                     ans += m * int.Parse(item.ToString());
                     m *= 10;
