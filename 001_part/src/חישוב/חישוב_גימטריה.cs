@@ -339,8 +339,7 @@ namespace חישוב_תורני.חישוב
             {
                 if (String.IsNullOrEmpty(טקסט))
                     return 0;
-                int ans = 0;
-                ans = חישוב_גימטריה.רגיל(טקסט, גדול, false) + חישוב_גימטריה.מספר_אותיות(טקסט) + חישוב_גימטריה.מספר_מילים(טקסט);
+                int ans = חישוב_גימטריה.רגיל(טקסט, גדול, false) + חישוב_גימטריה.מספר_אותיות(טקסט) + חישוב_גימטריה.מספר_מילים(טקסט);
                 if (כולל)
                     ans++;
                 return ans;
@@ -665,7 +664,7 @@ namespace חישוב_תורני.חישוב
                 {
                     for (int k = 0; k < item.Length; k++)
                     {
-                        ans += חישוב_גימטריה.רגיל(item[k].ToString(), false, false) * (חישוב_גימטריה.רגיל(item.ToString(), false, false) - חישוב_גימטריה.רגיל(item[k].ToString(), false, false));
+                        ans += חישוב_גימטריה.רגיל(item[k].ToString(), false, false) * (חישוב_גימטריה.רגיל(item, false, false) - חישוב_גימטריה.רגיל(item[k].ToString(), false, false));
                     }
                 }
                 return ans;
