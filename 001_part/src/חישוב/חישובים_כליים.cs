@@ -14,14 +14,14 @@ namespace חישוב_תורני.חישוב
             List<string> ממצאים = new List<string>();
             // Each start index gives one window of מספר_מילים consecutive words; if the count
             // exceeds the list size nothing is checked.
-            for (int i1 = 0; i1 <= רשימת_מילים.Count - מספר_מילים; i1++)
+            for (int i = 0; i <= רשימת_מילים.Count - מספר_מילים; i++)
             {
                 string תמצית_להיפוך = "";
                 string מילים = "";
-                for (int i2 = 0; i2 < מספר_מילים; i2++)
+                for (int j = 0; j < מספר_מילים; j++)
                 {
-                    תמצית_להיפוך += רשימת_מילים[i1 + i2];
-                    מילים += רשימת_מילים[i1 + i2] + " ";
+                    תמצית_להיפוך += רשימת_מילים[i + j];
+                    מילים += רשימת_מילים[i + j] + " ";
                 }
                 // Final forms and non-Hebrew characters are removed before the comparison, so a
                 // run matches even when a final letter mirrors its ordinary form.
