@@ -982,9 +982,9 @@ namespace חישוב_תורני.חישוב
         {
             try
             {
-                // Each letter moves seven places forward in the 22-letter alphabet, with finals
-                // treated as their regular letters. ש and ת do not follow that step; their values
-                // are taken as listed here.
+                // Each letter moves seven places forward through the 21 letters א to ש, wrapping
+                // from ש back to א, with finals treated as their regular letters. ת is left out of
+                // that cycle: ש maps to ת instead of ז, and ת maps to ז.
                 switch (אות)
                 {
                     case 'א': return "ח";
