@@ -27,9 +27,9 @@ namespace חישוב_תורני.חישוב
                 // The sender is the boxed start index, so listeners can report how far the scan
                 // has reached.
                 התקדמות_חיפוש?.Invoke(i, new EventArgs());
-                StringBuilder אותיות2 = new StringBuilder();
-                אותיות2.Append(אותיות[i].אות);
-                int סכום = חישוב_גימטריה.רגיל(אותיות2.ToString(), false, false);
+                StringBuilder רצף_אותיות = new StringBuilder();
+                רצף_אותיות.Append(אותיות[i].אות);
+                int סכום = חישוב_גימטריה.רגיל(רצף_אותיות.ToString(), false, false);
                 int השוואה = מספר.CompareTo(סכום);
                 // If one letter already reaches or passes the target, only that letter can match
                 // from this start.
@@ -38,7 +38,7 @@ namespace חישוב_תורני.חישוב
                     if (השוואה == 0)
                     {
                         ממצאים.Add(new חיפוש_ברצף(
-                            אותיות2.ToString(),
+                            רצף_אותיות.ToString(),
                             new פסוק_ראשון_ואחרון(אותיות[i].פסוק_, אותיות[i].פסוק_)));
                     }
                     continue;
@@ -47,7 +47,7 @@ namespace חישוב_תורני.חישוב
                 {
                     if (עצירת_חישוב)
                         return ממצאים;
-                    אותיות2.Append(אותיות[i2].אות);
+                    רצף_אותיות.Append(אותיות[i2].אות);
                     סכום += חישוב_גימטריה.רגיל(אותיות[i2].אות.ToString(), false, false);
                     השוואה = מספר.CompareTo(סכום);
                     if (השוואה <= 0)
@@ -55,7 +55,7 @@ namespace חישוב_תורני.חישוב
                         if (השוואה == 0)
                         {
                             ממצאים.Add(new חיפוש_ברצף(
-                                אותיות2.ToString(),
+                                רצף_אותיות.ToString(),
                                 new פסוק_ראשון_ואחרון(אותיות[i].פסוק_, אותיות[i2].פסוק_)));
                         }
                         // Stop at the first sum that reaches or passes the target, so each start
