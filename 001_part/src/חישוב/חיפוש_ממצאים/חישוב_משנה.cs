@@ -62,7 +62,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
                     // With בתוך_פסוק set, a window holding '׃' (1475) anywhere but its last
                     // non-space character is skipped. The char overload of Contains comes from
                     // System.Linq over the string's characters.
-                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
+                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != '׃')
                         continue;
 
                     // The checks run on עברית_בלבד of the window, while each finding keeps the raw
@@ -136,7 +136,7 @@ namespace חישוב_תורני.חישוב.חיפוש_ממצאים
 
                     משנה_ = משנה_הבאה(משנה_, א_חיפוש.רשימת_מילים[i]);
 
-                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != 1475)
+                    if (א_חיפוש.בתוך_פסוק && טקסט_לבדיקה.Contains('׃') && טקסט_לבדיקה.TrimEnd().Last() != '׃')
                         continue;
 
                     string טקסט_בלי_ניקוד = טקסט_לבדיקה.עברית_בלבד();
