@@ -332,7 +332,7 @@ namespace חישוב_תורני.פקדים.חיפוש_ממצאים
                     גימטריה = חישוב.חישוב_גימטריה.רגיל(מילה_לחיפוש, false, false);
                 // The label shows the value actually searched, whether it was typed or computed.
                 lblNumרגיל.Text = גימטריה.ToString();
-                טווח_דילוג = new int[]{int.Parse(numדילוג_התחלה.NumValue.ToString()),int.Parse(numדילוג_סוף.NumValue.ToString())};
+                טווח_דילוג = new int[]{numדילוג_התחלה.NumValue,numדילוג_סוף.NumValue};
                 // The stop flags are static and shared by every search, so they are cleared before
                 // starting. A press of עצור from an earlier run would otherwise still be set.
                 חישוב.חיפוש_ממצאים.חישוב_תנך.עצור = false;
