@@ -43,7 +43,7 @@ namespace חישוב_תורני.פקדים.חיפוש_ממצאים
         {
             if (this.lst.SelectedItem != null)
                 if (this.לחיצה_על_טבלה != null)
-                    this.לחיצה_על_טבלה((object)this.lst.SelectedItem, e);
+                    this.לחיצה_על_טבלה(this.lst.SelectedItem, e);
         }
         public event EventHandler לחיצה_על_טבלה;
     }
