@@ -110,12 +110,12 @@ namespace חישוב_תורני.פקדים.דילוגים
         }
         private void SetRectangle(Brush fill, object tag, int col, int row, bool mouseMoveEvent, string name)
         {
-            Rectangle red = new Rectangle();
-            red.Fill = fill;
-            if (tag != null) red.Tag = tag;
-            if (mouseMoveEvent) red.MouseMove += cell_MouseMove;
-            if (!string.IsNullOrEmpty(name)) red.Name = name;
-            AddItemToTable(red, col, row);
+            Rectangle rect = new Rectangle();
+            rect.Fill = fill;
+            if (tag != null) rect.Tag = tag;
+            if (mouseMoveEvent) rect.MouseMove += cell_MouseMove;
+            if (!string.IsNullOrEmpty(name)) rect.Name = name;
+            AddItemToTable(rect, col, row);
         }
         private void SetTextBlock(Brush foreground, string text, object tag, int col, int row, bool alignment, bool mouseMoveEvent, string name)
         {
