@@ -32,7 +32,7 @@ namespace חישוב_תורני.פקדים.דילוגים
             SetRectangle(Brushes.Black, null, 0, 0, false, null);
             SetTextBlock(Brushes.White, תוצאות.דילוג.ToString(), null, 0, 0, true, false, null);
 
-            int בדיקה = הגדרות_טבלה.התחלה;
+            int מיקום_אות = הגדרות_טבלה.התחלה;
             for (int שורה = 1; שורה < הגדרות_טבלה.שורות; שורה++)
             {
                 for (int עמודה = 1; עמודה < הגדרות_טבלה.עמודות; עמודה++)
@@ -40,7 +40,7 @@ namespace חישוב_תורני.פקדים.דילוגים
                     // Each row holds exactly דילוג letters: with start 100 and skip 5, row 1 shows
                     // 100..104 and row 2 starts at 105, because the loop adds one extra step per
                     // row that the decrement below takes back.
-                    int אינדקס = שורה + בדיקה - 1;
+                    int אינדקס = שורה + מיקום_אות - 1;
                     // Stops filling a row once the letter list runs out, so the last rows may be
                     // partial or empty.
                     if (אותיות.Count <= אינדקס)
@@ -67,9 +67,9 @@ namespace חישוב_תורני.פקדים.דילוגים
                     // both must use the same index.
                     SetRectangle(Brushes.White, tag, עמודה, שורה, true, "rect" + אינדקס);
                     SetTextBlock(צבע_כתב1, txt, tag, עמודה, שורה, true, true, "txt" + אינדקס);
-                    בדיקה++;
+                    מיקום_אות++;
                 }
-                בדיקה--;
+                מיקום_אות--;
             }
 
             FindeWord(תוצאות);
