@@ -94,13 +94,13 @@ namespace חישוב_תורני.פקדים.מחקר
 			// end this run at once.
 			פונקציות_מחקר.עצירת_חישוב = false;
 
-			var result = await חפש_דילוגים(search, רשימת_אותיות_מידע);
+			var result = await חפש_רצפים(search, רשימת_אותיות_מידע);
 
 			lstתוצאות.ItemsSource = result;
 			btnחפש.IsEnabled = true;
 		}
 
-		private Task<List<מחלקות_בסיס.אובייקטי_עזר.חיפוש_ברצף>> חפש_דילוגים(int מספר, List<מידע_אות_דילוג> אותיות)
+		private Task<List<מחלקות_בסיס.אובייקטי_עזר.חיפוש_ברצף>> חפש_רצפים(int מספר, List<מידע_אות_דילוג> אותיות)
 		{
 			return Task.Factory.StartNew(() => פונקציות_מחקר.חיפוש_ברצף(מספר, אותיות));
 		}
