@@ -127,13 +127,13 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה++;
                 foreach (var child in tlp.Children)
                 {
@@ -142,7 +142,7 @@ public partial class טבלת_דילוג
                     // throw.
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 1) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -159,21 +159,21 @@ public partial class טבלת_דילוג
         // The column starts at 12 because it is decremented before its first use. The word's last
         // letter therefore lands in column 11, and that cell is highlighted.
         var עמודה = 12;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
             // The word is reversed so its last letter is written first, which lines up word
             // endings on column 11.
-            var טקסט = א.טקסט_הפוך();
+            var טקסט = מילה.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה--;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 11) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -193,19 +193,19 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 1;
         var עמודה = 6;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 foreach (var child in tlp.Children)
                 {
                     // Once the column leaves the grid, the rest of the word is skipped.
                     if (עמודה < 0 || 11 < עמודה) break;
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 6) (child as TextBlock).Background = Brushes.Yellow;
                         if (שורה % 2 == 0)
                             עמודה--;
@@ -224,18 +224,18 @@ public partial class טבלת_דילוג
         // The even-row pass must start from row 2, so a sixth word's row 12 or a later row finds
         // no cell.
         שורה = 2;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א.טקסט_הפוך();
+            var טקסט = מילה.טקסט_הפוך();
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 foreach (var child in tlp.Children)
                 {
                     if (עמודה < 0 || 11 < עמודה) break;
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 6) (child as TextBlock).Background = Brushes.Yellow;
                         if (שורה % 2 == 0)
                             עמודה--;
@@ -256,22 +256,22 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             // A one-letter word gets a leading space so that it still sits in highlighted column
             // 2.
-            if (א.Length < 2) טקסט = " " + טקסט;
+            if (מילה.Length < 2) טקסט = " " + טקסט;
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה++;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 2) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -286,23 +286,23 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             // The appended space becomes a leading space after reversal. Column 10 then holds the
             // second letter from the end.
-            if (א.Length < 2) טקסט += " ";
+            if (מילה.Length < 2) טקסט += " ";
             טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה--;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 10) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -317,22 +317,22 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             // Only one space is added. A two-letter word reaches column 3, but a one-letter word
             // stops at column 2.
-            if (א.Length < 3) טקסט = " " + טקסט;
+            if (מילה.Length < 3) טקסט = " " + טקסט;
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה++;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 3) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -347,21 +347,21 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
-            if (א.Length < 3) טקסט += " ";
+            var טקסט = מילה;
+            if (מילה.Length < 3) טקסט += " ";
             טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה--;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 9) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -376,23 +376,23 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 0;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             // Length 3 gets one space and length 2 or less gets two. So "אבג" becomes " אבג" and
             // "אב" becomes "  אב", both ending in column 4.
-            if (א.Length < 3) טקסט = " " + טקסט;
-            if (א.Length < 4) טקסט = " " + טקסט;
+            if (מילה.Length < 3) טקסט = " " + טקסט;
+            if (מילה.Length < 4) טקסט = " " + טקסט;
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה++;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 4) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
@@ -407,24 +407,24 @@ public partial class טבלת_דילוג
         List<string> רשימת_טקסטים_מופרדת_לרווחים = ממצא.טקסט_לרשימת_מילים();
         var שורה = 0;
         var עמודה = 12;
-        foreach (var א in רשימת_טקסטים_מופרדת_לרווחים)
+        foreach (var מילה in רשימת_טקסטים_מופרדת_לרווחים)
         {
-            var טקסט = א;
+            var טקסט = מילה;
             // The same padding is appended before reversal, so column 8 holds the fourth letter
             // from the end.
-            if (א.Length < 3) טקסט += " ";
-            if (א.Length < 4) טקסט += " ";
+            if (מילה.Length < 3) טקסט += " ";
+            if (מילה.Length < 4) טקסט += " ";
             טקסט = טקסט.טקסט_הפוך();
             שורה++;
             for (var ג = 0; ג < טקסט.Length; ג++)
             {
-                var ב = טקסט[ג];
+                var אות = טקסט[ג];
                 עמודה--;
                 foreach (var child in tlp.Children)
                 {
                     if ((child as TextBlock).Name == "lbl" + שורה + "_" + עמודה)
                     {
-                        (child as TextBlock).Text = ב.ToString();
+                        (child as TextBlock).Text = אות.ToString();
                         if (עמודה == 8) (child as TextBlock).Background = Brushes.Yellow;
                     }
                 }
