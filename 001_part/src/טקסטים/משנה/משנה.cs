@@ -28,7 +28,7 @@ namespace חישוב_תורני.טקסטים.משנה
             {
                 משניות משניות_ = new משניות();
                 string טקסט_ = משניות_.משנה(מסכת_, פרק_, משנה__);
-                var משנה___ = new משנה
+                var משנה_חדשה = new משנה
                 {
                     מסכת = מסכת_,
                     פרק = פרק_,
@@ -37,11 +37,11 @@ namespace חישוב_תורני.טקסטים.משנה
                 };
 
                 if (מקור_קצר)
-                    משנה___.מקור = משנה___.מקור_קצר();
+                    משנה_חדשה.מקור = משנה_חדשה.מקור_קצר();
                 else
-                    משנה___.מקור = משנה___.מקור_ארוך();
+                    משנה_חדשה.מקור = משנה_חדשה.מקור_ארוך();
 
-                return משנה___;
+                return משנה_חדשה;
             }
             catch (Exception exc)
             {
@@ -111,9 +111,9 @@ namespace חישוב_תורני.טקסטים.משנה
         /// chapter א', mishnah א'. Only the end reference differs, and it must match the text data
         /// for the lookup to succeed.
         /// </summary>
-        public static משנה_ראשונה_ואחרונה משניות_למסכת(ספרים.משניות משנה_, bool מקור_קצר)
+        public static משנה_ראשונה_ואחרונה משניות_למסכת(ספרים.משניות מסכת, bool מקור_קצר)
         {
-            switch (משנה_)
+            switch (מסכת)
             {
                 case ספרים.משניות.ברכות:
                     return new משנה_ראשונה_ואחרונה(יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", מקור_קצר),
@@ -313,19 +313,19 @@ namespace חישוב_תורני.טקסטים.משנה
 
         public static List<string> משניות()
         {
-            var _משנות = new List<string>();
-            var משנות_ = יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", true);
+            var טקסטים = new List<string>();
+            var ממשיך = יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", true);
             // The loop compares only tractate, chapter and mishnah, so text and source play no
             // part in when it stops. The final reference is imported again on every pass.
-            while (משנות_ != משנה_אחרונה(true))
+            while (ממשיך != משנה_אחרונה(true))
             {
-                _משנות.Add(משנות_.טקסט);
-                משנות_++;
+                טקסטים.Add(ממשיך.טקסט);
+                ממשיך++;
             }
             // The loop exits while holding the last passage without having added it, so it is
             // added here.
-            _משנות.Add(משנות_.טקסט);
-            return _משנות;
+            טקסטים.Add(ממשיך.טקסט);
+            return טקסטים;
         }
 
         /// <summary>
@@ -490,16 +490,16 @@ namespace חישוב_תורני.טקסטים.משנה
                 if (משנה_להשוואה is משנה)
                 {
                     var משנה_להשוואה_ = (משנה)משנה_להשוואה;
-                    var _משנה = this;
+                    var משווה = this;
                     var מרחק_משנות = 1;
                     // The walk also stops when a reference's mishnah field is "ריק". Each step
                     // does several text lookups, so the cost grows with the distance.
-                    while (_משנה != משנה_להשוואה_ && _משנה.משנה_ != "ריק" && _משנה.משנה_ != null)
+                    while (משווה != משנה_להשוואה_ && משווה.משנה_ != "ריק" && משווה.משנה_ != null)
                     {
                         מרחק_משנות++;
-                        _משנה++;
+                        משווה++;
                     }
-                    return _משנה.משנה_ == null ? 0 : מרחק_משנות;
+                    return משווה.משנה_ == null ? 0 : מרחק_משנות;
                 }
                 else
                 {
