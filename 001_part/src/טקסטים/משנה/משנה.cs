@@ -423,7 +423,7 @@ namespace חישוב_תורני.טקסטים.משנה
                 // The next tractate is simply the next enum value, so the member order of
                 // ספרים.משניות must follow the order of the Mishnah itself. Reordering or
                 // inserting members changes what ++ returns.
-                var מסכת_להחזרה = (ספרים.משניות)(((int)(משנה_מקורי.מסכת)) + 1);
+                var מסכת_להחזרה = (ספרים.משניות)((int)משנה_מקורי.מסכת + 1);
                 המשנה_להחזרה.משנה_ = "א'";
                 המשנה_להחזרה.פרק = "א'";
                 המשנה_להחזרה.מסכת = מסכת_להחזרה;
@@ -472,9 +472,9 @@ namespace חישוב_תורני.טקסטים.משנה
         /// </summary>
         public override bool Equals(object משנה_להשוואה)
         {
-            return ((משנה)(this)).מסכת == ((משנה)(משנה_להשוואה)).מסכת
-                   && ((משנה)(this)).פרק == ((משנה)(משנה_להשוואה)).פרק
-                   && ((משנה)(this)).משנה_ == ((משנה)(משנה_להשוואה)).משנה_;
+            return מסכת == ((משנה)משנה_להשוואה).מסכת
+                   && פרק == ((משנה)משנה_להשוואה).פרק
+                   && משנה_ == ((משנה)משנה_להשוואה).משנה_;
         }
 
         /// <summary>
