@@ -28,7 +28,7 @@ namespace חישוב_תורני.טקסטים.משנה
             {
                 משניות משניות_ = new משניות();
                 string טקסט_ = משניות_.משנה(מסכת_, פרק_, משנה__);
-                var משנה___ = new משנה
+                var משנה_חדשה = new משנה
                 {
                     מסכת = מסכת_,
                     פרק = פרק_,
@@ -37,11 +37,11 @@ namespace חישוב_תורני.טקסטים.משנה
                 };
 
                 if (מקור_קצר)
-                    משנה___.מקור = משנה___.מקור_קצר();
+                    משנה_חדשה.מקור = משנה_חדשה.מקור_קצר();
                 else
-                    משנה___.מקור = משנה___.מקור_ארוך();
+                    משנה_חדשה.מקור = משנה_חדשה.מקור_ארוך();
 
-                return משנה___;
+                return משנה_חדשה;
             }
             catch (Exception exc)
             {
@@ -111,9 +111,9 @@ namespace חישוב_תורני.טקסטים.משנה
         /// chapter א', mishnah א'. Only the end reference differs, and it must match the text data
         /// for the lookup to succeed.
         /// </summary>
-        public static משנה_ראשונה_ואחרונה משניות_למסכת(ספרים.משניות משנה_, bool מקור_קצר)
+        public static משנה_ראשונה_ואחרונה משניות_למסכת(ספרים.משניות מסכת, bool מקור_קצר)
         {
-            switch (משנה_)
+            switch (מסכת)
             {
                 case ספרים.משניות.ברכות:
                     return new משנה_ראשונה_ואחרונה(יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", מקור_קצר),
@@ -313,19 +313,19 @@ namespace חישוב_תורני.טקסטים.משנה
 
         public static List<string> משניות()
         {
-            var _משנות = new List<string>();
-            var משנות_ = יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", true);
+            var טקסטים = new List<string>();
+            var ממשיך = יבא_משנה(ספרים.משניות.ברכות, "א'", "א'", true);
             // The loop compares only tractate, chapter and mishnah, so text and source play no
             // part in when it stops. The final reference is imported again on every pass.
-            while (משנות_ != משנה_אחרונה(true))
+            while (ממשיך != משנה_אחרונה(true))
             {
-                _משנות.Add(משנות_.טקסט);
-                משנות_++;
+                טקסטים.Add(ממשיך.טקסט);
+                ממשיך++;
             }
             // The loop exits while holding the last passage without having added it, so it is
             // added here.
-            _משנות.Add(משנות_.טקסט);
-            return _משנות;
+            טקסטים.Add(ממשיך.טקסט);
+            return טקסטים;
         }
 
         /// <summary>
@@ -389,8 +389,8 @@ namespace חישוב_תורני.טקסטים.משנה
                 // example, "ט'" becomes 9, then 10, and the converted letters for 10 are looked
                 // up. The lookup's result decides whether this first try is kept.
                 var מספר_משנה_מחולל = 1 + ספרים.אותיות_למספר(המשנה_להחזרה.משנה_);
-                var אות_משנה_אחרונה = ספרים.מספר_לאותיות(מספר_משנה_מחולל);
-                המשנה_להחזרה.משנה_ = אות_משנה_אחרונה;
+                var משנה_הבאה = ספרים.מספר_לאותיות(מספר_משנה_מחולל);
+                המשנה_להחזרה.משנה_ = משנה_הבאה;
                 המשנה_להחזרה.טקסט = משניות_.משנה(המשנה_להחזרה.מסכת, המשנה_להחזרה.פרק, המשנה_להחזרה.משנה_);
                 // The source is always rebuilt in the short form here, even when the original was
                 // loaded with the long form.
@@ -401,11 +401,11 @@ namespace חישוב_תורני.טקסטים.משנה
 
                 var פרק_להחזרה = המשנה_להחזרה.פרק;
                 var מספר_פרק_מחולל = 1 + ספרים.אותיות_למספר(פרק_להחזרה);
-                var אות_פרק_אחרונה = ספרים.מספר_לאותיות(מספר_פרק_מחולל);
+                var פרק_הבא = ספרים.מספר_לאותיות(מספר_פרק_מחולל);
                 // Moving to a new chapter always restarts at mishnah א'. Together with the chapter
                 // check above, this means a chapter is assumed to begin at mishnah א'.
                 המשנה_להחזרה.משנה_ = "א'";
-                המשנה_להחזרה.פרק = אות_פרק_אחרונה;
+                המשנה_להחזרה.פרק = פרק_הבא;
                 המשנה_להחזרה.טקסט = משניות_.משנה(המשנה_להחזרה.מסכת, המשנה_להחזרה.פרק, המשנה_להחזרה.משנה_);
                 המשנה_להחזרה.מקור = המשנה_להחזרה.מקור_קצר();
 
@@ -423,7 +423,7 @@ namespace חישוב_תורני.טקסטים.משנה
                 // The next tractate is simply the next enum value, so the member order of
                 // ספרים.משניות must follow the order of the Mishnah itself. Reordering or
                 // inserting members changes what ++ returns.
-                var מסכת_להחזרה = (ספרים.משניות)(((int)(משנה_מקורי.מסכת)) + 1);
+                var מסכת_להחזרה = (ספרים.משניות)((int)משנה_מקורי.מסכת + 1);
                 המשנה_להחזרה.משנה_ = "א'";
                 המשנה_להחזרה.פרק = "א'";
                 המשנה_להחזרה.מסכת = מסכת_להחזרה;
@@ -472,9 +472,9 @@ namespace חישוב_תורני.טקסטים.משנה
         /// </summary>
         public override bool Equals(object משנה_להשוואה)
         {
-            return ((משנה)(this)).מסכת == ((משנה)(משנה_להשוואה)).מסכת
-                   && ((משנה)(this)).פרק == ((משנה)(משנה_להשוואה)).פרק
-                   && ((משנה)(this)).משנה_ == ((משנה)(משנה_להשוואה)).משנה_;
+            return מסכת == ((משנה)משנה_להשוואה).מסכת
+                   && פרק == ((משנה)משנה_להשוואה).פרק
+                   && משנה_ == ((משנה)משנה_להשוואה).משנה_;
         }
 
         /// <summary>
@@ -490,16 +490,16 @@ namespace חישוב_תורני.טקסטים.משנה
                 if (משנה_להשוואה is משנה)
                 {
                     var משנה_להשוואה_ = (משנה)משנה_להשוואה;
-                    var _משנה = this;
+                    var משווה = this;
                     var מרחק_משנות = 1;
                     // The walk also stops when a reference's mishnah field is "ריק". Each step
                     // does several text lookups, so the cost grows with the distance.
-                    while (_משנה != משנה_להשוואה_ && _משנה.משנה_ != "ריק" && _משנה.משנה_ != null)
+                    while (משווה != משנה_להשוואה_ && משווה.משנה_ != "ריק" && משווה.משנה_ != null)
                     {
                         מרחק_משנות++;
-                        _משנה++;
+                        משווה++;
                     }
-                    return _משנה.משנה_ == null ? 0 : מרחק_משנות;
+                    return משווה.משנה_ == null ? 0 : מרחק_משנות;
                 }
                 else
                 {
