@@ -167,24 +167,24 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
             {
                 int int_index = (e.OriginalSource as ComboBox).SelectedIndex;
                 if (int_index == -1) return;
-                string str_selected_index = coxפרשה_מ.Items[int_index].ToString();
+                string פרשה_נבחרת = coxפרשה_מ.Items[int_index].ToString();
 
                 // The end portion list is narrowed only when both ends are in the same book.
                 if (coxספר_מ.Text == coxספר_עד.Text)
                 {
                     טקסטים.ספרים.תורה tor = טקסט_לקבוע.טקסט_לספר_תורה(coxספר_מ.Text);
-                    int compared = טקסטים.ספרים.השוואת_פרשות(tor, str_selected_index, coxפרשה_עד.Text);
+                    int compared = טקסטים.ספרים.השוואת_פרשות(tor, פרשה_נבחרת, coxפרשה_עד.Text);
                     // A nonzero comparison rebuilds the end list from the start portion; only a
                     // result of 1 also resets the end text, so an end portion still at or after
                     // the start keeps its choice.
                     if (compared != 0)
                     {
-                        coxפרשה_עד.ItemsSource = ספרים.פרשיות_לספר(tor).Skip(ספרים.פרשיות_לספר(tor).IndexOf(str_selected_index));
+                        coxפרשה_עד.ItemsSource = ספרים.פרשיות_לספר(tor).Skip(ספרים.פרשיות_לספר(tor).IndexOf(פרשה_נבחרת));
                     }
 
                     if (compared == 1) coxפרשה_עד.Text = coxפרשה_עד.Items[0].ToString();
                 }
-                coxפרק_מ.ItemsSource = תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(טקסט_לקבוע.טקסט_לפרשה(str_selected_index));
+                coxפרק_מ.ItemsSource = תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(טקסט_לקבוע.טקסט_לפרשה(פרשה_נבחרת));
                 coxפרק_מ.Text = coxפרק_מ.Items[0].ToString();
             }
             catch (Exception ex)
@@ -201,9 +201,9 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
 
                 int int_index = (e.OriginalSource as ComboBox).SelectedIndex;
                 if (int_index == -1) return;
-                string str_selected_index = coxפרשה_עד.Items[int_index].ToString();
+                string פרשה_נבחרת = coxפרשה_עד.Items[int_index].ToString();
 
-                coxפרק_עד.ItemsSource = תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(טקסט_לקבוע.טקסט_לפרשה(str_selected_index));
+                coxפרק_עד.ItemsSource = תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(טקסט_לקבוע.טקסט_לפרשה(פרשה_נבחרת));
                 coxפרק_עד.Text = coxפרק_עד.Items[0].ToString();
             }
             catch (Exception ex)
@@ -221,15 +221,15 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                 ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך((coxספר_מ.SelectedItem ?? coxספר_מ.Text).ToString());
                 int int_index = (e.OriginalSource as ComboBox).SelectedIndex;
                 if (int_index == -1) return;
-                string str_selected_index = coxפרק_מ.Items[int_index].ToString();
+                string פרק_נבחר = coxפרק_מ.Items[int_index].ToString();
 
-                string str_verses = תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, str_selected_index);
+                string str_verses = תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, פרק_נבחר);
 
                 // Chapter and verse labels are letter numerals, so they are compared by their
                 // plain letter value; for example a start chapter of ג' gives 3 and an end of ב'
                 // gives 2, so the end is moved.
-                int int_a = חישוב.חישוב_גימטריה.רגיל(str_selected_index, false, false),
-                    int_d = חישוב.חישוב_גימטריה.רגיל(coxפרק_עד.Text, false, false);
+                int מספר_פרק_מ = חישוב.חישוב_גימטריה.רגיל(פרק_נבחר, false, false),
+                    מספר_פרק_עד = חישוב.חישוב_גימטריה.רגיל(coxפרק_עד.Text, false, false);
 
                 coxפסוק_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(str_verses);
                 coxפסוק_מ.Text = coxפסוק_מ.Items[0].ToString();
@@ -238,31 +238,31 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                 // portion's last chapter.
                 if (coxפרשה_מ.Text == coxפרשה_עד.Text && coxפרשה_מ.IsEnabled && coxפרשה_עד.IsEnabled)
                 {
-                    ספרים.פרשיות pa = טקסט_לקבוע.טקסט_לפרשה(coxפרשה_מ.Text);
-                    int int_f = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(pa).Last(), false, false);
+                    ספרים.פרשיות פרשה = טקסט_לקבוע.טקסט_לפרשה(coxפרשה_מ.Text);
+                    int מספר_פרק_אחרון = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פרקים_לפרשה(פרשה).Last(), false, false);
                     // If the end chapter lies before the new start chapter, the end list is
                     // rebuilt and its first entry, the start chapter, is selected; otherwise the
                     // list is rebuilt and the end text is left unchanged.
-                    if (int_a > int_d)
+                    if (מספר_פרק_מ > מספר_פרק_עד)
                     {
                         // Keeps the range from ending below its start, so the end list holds at
                         // least the start chapter.
-                        if (int_a > int_f) int_f = int_a;
-                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                        if (מספר_פרק_מ > מספר_פרק_אחרון) מספר_פרק_אחרון = מספר_פרק_מ;
+                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                         coxפרק_עד.Text = coxפרק_עד.Items[0].ToString();
                     }
-                    else coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                    else coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                 }
                 else if (coxספר_מ.Text == coxספר_עד.Text && !coxפרשה_מ.IsEnabled && !coxפרשה_עד.IsEnabled)
                 {
-                    int int_f = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פרקים_לספר(tanach), false, false);
-                    if (int_a > int_d)
+                    int מספר_פרק_אחרון = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פרקים_לספר(tanach), false, false);
+                    if (מספר_פרק_מ > מספר_פרק_עד)
                     {
-                        if (int_a > int_f) int_f = int_a;
-                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                        if (מספר_פרק_מ > מספר_פרק_אחרון) מספר_פרק_אחרון = מספר_פרק_מ;
+                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                         coxפרק_עד.Text = coxפרק_עד.Items[0].ToString();
                     }
-                    else coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                    else coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                 }
 
                 // The verse list follows the selected chapter, since the box text still holds
@@ -309,20 +309,20 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                     ספרים.תנך tanach = טקסט_לקבוע.טקסט_לספר_תנך(coxספר_מ.Text);
                     string str_selected_from_verses = (e.OriginalSource as ComboBox).SelectedItem.ToString();
 
-                    int int_a = חישוב.חישוב_גימטריה.רגיל(str_selected_from_verses, false, false),
-                        int_d = חישוב.חישוב_גימטריה.רגיל(coxפסוק_עד.Text, false, false),
-                        int_f = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, coxפרק_מ.Text), false, false);
+                    int מספר_פסוק_מ = חישוב.חישוב_גימטריה.רגיל(str_selected_from_verses, false, false),
+                        מספר_פסוק_עד = חישוב.חישוב_גימטריה.רגיל(coxפסוק_עד.Text, false, false),
+                        מספר_פסוק_אחרון = חישוב.חישוב_גימטריה.רגיל(תנך.פרקים_ופסוקים_לספר.פסוקים_לפרק(tanach, coxפרק_מ.Text), false, false);
 
                     //coxפסוק_עד לפי אותו פרק ואם שאר הרשימה נמוך מפסוק_ממ תיכנס רשימה חדשה 
-                    if (int_a > int_d)
+                    if (מספר_פסוק_מ > מספר_פסוק_עד)
                     {
-                        if (int_a > int_f) int_f = int_a;
-                        coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                        if (מספר_פסוק_מ > מספר_פסוק_אחרון) מספר_פסוק_אחרון = מספר_פסוק_מ;
+                        coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פסוק_מ, מספר_פסוק_אחרון);
                         coxפסוק_עד.Text = coxפסוק_עד.Items[0].ToString();
                     }
                     else
                     {
-                        coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(int_a, int_f);
+                        coxפסוק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פסוק_מ, מספר_פסוק_אחרון);
                     }
                 }
                 else
