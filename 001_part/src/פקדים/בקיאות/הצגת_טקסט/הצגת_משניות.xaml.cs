@@ -187,8 +187,8 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
 
                 // Chapter labels are turned into numbers so they can be compared. Comparing the
                 // label text directly would not give the reading order.
-                var perekKatuv = רגיל(selectedPerek, false, false);
-                var perekaahronKatuv = רגיל(coxפרק_עד.Text, false, false);
+                var מספר_פרק_מ = רגיל(selectedPerek, false, false);
+                var מספר_פרק_עד = רגיל(coxפרק_עד.Text, false, false);
 
                 coxמשנה_מ.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(perekimSelected);
                 coxמשנה_מ.Text = coxמשנה_מ.Items[0].ToString();
@@ -196,22 +196,22 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                 if (coxמסכת_מ.Text == coxמסכת_עד.Text)
                 {
                     var mesechetAhron = טקסט_למשנה(coxמסכת_מ.Text);
-                    var perekimAhron = רגיל(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(mesechetAhron), false, false);
-                    if (perekKatuv > perekaahronKatuv)
+                    var מספר_פרק_אחרון = רגיל(משנה.פרקים_ומשניות_למסכת.פרקים_למסכת(mesechetAhron), false, false);
+                    if (מספר_פרק_מ > מספר_פרק_עד)
                     {
                         // If the start chapter is above the tractate's chapter count, the upper
                         // bound is raised to it, so the end list is never empty. It then holds
                         // just that chapter.
-                        if (perekKatuv > perekimAhron)
-                            perekimAhron = perekKatuv;
+                        if (מספר_פרק_מ > מספר_פרק_אחרון)
+                            מספר_פרק_אחרון = מספר_פרק_מ;
                         // The end chapter list runs from the start chapter to the last chapter.
                         // For example, start 3 in a tractate of 9 chapters gives 3 to 9. The end
                         // moves to the start chapter only when it had been earlier.
-                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(perekKatuv, perekimAhron);
+                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                         coxפרק_עד.Text = coxפרק_עד.Items[0].ToString();
                     }
                     else
-                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(perekKatuv, perekimAhron);
+                        coxפרק_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_פרק_מ, מספר_פרק_אחרון);
                 }
                 // This replaces the paragraph list set above with the paragraphs of the chosen
                 // chapter, since the box text still holds the previous chapter while the
@@ -253,29 +253,29 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                 if (coxמסכת_מ.Text == coxמסכת_עד.Text && coxפרק_מ.Text == coxפרק_עד.Text)
                 {
                     var mesechetSelected = טקסט_למשנה(coxמסכת_מ.Text);
-                    var selectedPerekim = (e.OriginalSource as ComboBox).SelectedItem.ToString();
+                    var משנה_נבחרת = (e.OriginalSource as ComboBox).SelectedItem.ToString();
 
-                    var Katuv = רגיל(selectedPerekim, false, false);
-                    var aharon = רגיל(coxמשנה_עד.Text, false, false);
+                    var מספר_משנה_מ = רגיל(משנה_נבחרת, false, false);
+                    var מספר_משנה_עד = רגיל(coxמשנה_עד.Text, false, false);
                     // The number of paragraphs in the shared chapter is the upper bound of the end
                     // list.
-                    var max = רגיל(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, coxפרק_מ.Text), false, false);
-                    if (Katuv > aharon)
+                    var מספר_משנה_אחרונה = רגיל(משנה.פרקים_ומשניות_למסכת.משניות_לפרק(mesechetSelected, coxפרק_מ.Text), false, false);
+                    if (מספר_משנה_מ > מספר_משנה_עד)
                     {
                         // Raising the bound to the start paragraph keeps the range non-empty when
                         // the start is past the counted paragraphs.
-                        if (Katuv > max)
-                            max = Katuv;
+                        if (מספר_משנה_מ > מספר_משנה_אחרונה)
+                            מספר_משנה_אחרונה = מספר_משנה_מ;
                         // For example, start paragraph 4 in a chapter of 7 makes the end list 4 to
                         // 7, with the end reset to 4.
-                        coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(Katuv, max);
+                        coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_משנה_מ, מספר_משנה_אחרונה);
                         coxמשנה_עד.Text = coxמשנה_עד.Items[0].ToString();
                     }
                     else
                     {
                         // When the end is already at or after the start, the list is narrowed but
                         // the end's own choice is kept.
-                        coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(Katuv, max);
+                        coxמשנה_עד.ItemsSource = ספרים.הוספת_פסוקים_לרשימה(מספר_משנה_מ, מספר_משנה_אחרונה);
                     }
                 }
                 else
