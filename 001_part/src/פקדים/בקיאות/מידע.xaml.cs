@@ -25,7 +25,7 @@ namespace חישוב_תורני.פקדים.בקיאות
         /// The entry whose chapters are shown. It always holds a value, because both the
         /// constructor and the tab handler fill it with a default when nothing is selected.
         /// </summary>
-        מניין_הפסוקים אובייקט;
+        מניין_הפסוקים ספר_נבחר;
 
         List<מניין_הפסוקים> כל_הפרשיות;
         List<מניין_הפסוקים> ספרי_התנך;
@@ -46,7 +46,7 @@ namespace חישוב_תורני.פקדים.בקיאות
 
                 // This default matches the chapter list loaded below for the portion בראשית, so a
                 // chapter picked before any book is chosen still resolves.
-                אובייקט = new מניין_הפסוקים
+                ספר_נבחר = new מניין_הפסוקים
                 {
                     ספר = "בראשית",
                     פרקים = "א' - ו'",
@@ -108,12 +108,12 @@ namespace חישוב_תורני.פקדים.בקיאות
                 // event with no item. The chapter list is then left unchanged.
                 if ((sender as ListView).SelectedItem != null)
                 {
-                    אובייקט = (sender as ListView).SelectedItem as מניין_הפסוקים;
+                    ספר_נבחר = (sender as ListView).SelectedItem as מניין_הפסוקים;
                     // The last argument is true only on the portions tab. This lets a name that is
                     // both a portion and a book resolve by the tab it came from.
-                    var נושא = ספרים.נושא_ספר(אובייקט.ספר, false, tabs.SelectedIndex == 0);
+                    var נושא = ספרים.נושא_ספר(ספר_נבחר.ספר, false, tabs.SelectedIndex == 0);
 
-                    LoggerBL.Log.Debug("מידע פסוקים -> ספר נבחר: {0}", אובייקט.ספר);
+                    LoggerBL.Log.Debug("מידע פסוקים -> ספר נבחר: {0}", ספר_נבחר.ספר);
 
                     var טקסט_תנך = default(ספרים.תנך);
                     var רשימה = new List<string>();
@@ -121,7 +121,7 @@ namespace חישוב_תורני.פקדים.בקיאות
                     switch (נושא)
                     {
                         case ספרים.נושאי_ספרים.פרשה:
-                            var פרשה = טקסט_לקבוע.טקסט_לפרשה(אובייקט.ספר);
+                            var פרשה = טקסט_לקבוע.טקסט_לפרשה(ספר_נבחר.ספר);
                             רשימה.AddRange(פרקים_ופסוקים_לספר.פרקים_לפרשה(פרשה));
                             break;
 
@@ -129,12 +129,12 @@ namespace חישוב_תורני.פקדים.בקיאות
                         case ספרים.נושאי_ספרים.נביאים:
                         case ספרים.נושאי_ספרים.תרי_עשר:
                         case ספרים.נושאי_ספרים.כתובים:
-                            טקסט_תנך = טקסט_לקבוע.טקסט_לספר_תנך(אובייקט.ספר);
+                            טקסט_תנך = טקסט_לקבוע.טקסט_לספר_תנך(ספר_נבחר.ספר);
                             רשימה.AddRange(ספרים.הוספת_פסוקים_לרשימה(פרקים_ופסוקים_לספר.פרקים_לספר(טקסט_תנך)));
                             break;
 
                         case ספרים.נושאי_ספרים.משנה:
-                            var טקסט_משנה = טקסט_לקבוע.טקסט_למשנה(אובייקט.ספר);
+                            var טקסט_משנה = טקסט_לקבוע.טקסט_למשנה(ספר_נבחר.ספר);
                             רשימה.AddRange(ספרים.הוספת_פסוקים_לרשימה(פרקים_ומשניות_למסכת.פרקים_למסכת(טקסט_משנה)));
                             break;
                     }
@@ -160,7 +160,7 @@ namespace חישוב_תורני.פקדים.בקיאות
 
         /// <summary>
         /// Shared by the chapter list, the book lists and the tab change. It reads the book from
-        /// אובייקט and the subject from the current tab.
+        /// ספר_נבחר and the subject from the current tab.
         /// </summary>
         private void lstפרקים_SelectionChanged()
         {
@@ -172,7 +172,7 @@ namespace חישוב_תורני.פקדים.בקיאות
                     return;
                 }
 
-                var נושא = ספרים.נושא_ספר(אובייקט.ספר, false, tabs.SelectedIndex == 0);
+                var נושא = ספרים.נושא_ספר(ספר_נבחר.ספר, false, tabs.SelectedIndex == 0);
                 LoggerBL.Log.Debug("מידע פסוקים -> פרק נבחר: {0}", lstפרקים.SelectedItem.ToString());
 
                 var פסוקים = "";
@@ -181,19 +181,19 @@ namespace חישוב_תורני.פקדים.בקיאות
                     case ספרים.נושאי_ספרים.פרשה:
                         // A portion's chapters are looked up in the book that contains the
                         // portion.
-                        פסוקים = פרקים_ופסוקים_לספר.פסוקים_לפרק(ספרים.פרשה_לספר_תנך(אובייקט.ספר), lstפרקים.SelectedItem.ToString());
+                        פסוקים = פרקים_ופסוקים_לספר.פסוקים_לפרק(ספרים.פרשה_לספר_תנך(ספר_נבחר.ספר), lstפרקים.SelectedItem.ToString());
                         break;
 
                     case ספרים.נושאי_ספרים.תורה:
                     case ספרים.נושאי_ספרים.נביאים:
                     case ספרים.נושאי_ספרים.תרי_עשר:
                     case ספרים.נושאי_ספרים.כתובים:
-                        var טקסט_תנך = טקסט_לקבוע.טקסט_לספר_תנך(אובייקט.ספר);
+                        var טקסט_תנך = טקסט_לקבוע.טקסט_לספר_תנך(ספר_נבחר.ספר);
                         פסוקים = פרקים_ופסוקים_לספר.פסוקים_לפרק(טקסט_תנך, lstפרקים.SelectedItem.ToString());
                         break;
 
                     case ספרים.נושאי_ספרים.משנה:
-                        var טקסט_משנה = טקסט_לקבוע.טקסט_למשנה(אובייקט.ספר);
+                        var טקסט_משנה = טקסט_לקבוע.טקסט_למשנה(ספר_נבחר.ספר);
                         פסוקים = פרקים_ומשניות_למסכת.משניות_לפרק(טקסט_משנה, lstפרקים.SelectedItem.ToString());
                         break;
                 }
@@ -201,7 +201,7 @@ namespace חישוב_תורני.פקדים.בקיאות
                 // The placeholders are out of order: book, chapter, then the label ({4}), the
                 // count ({2}) and its gematria ({3}).
                 txtפסוקים.Text = string.Format("{0}: {1}.\nמספר {4}: {2} ({3})",
-                    אובייקט.ספר,
+                    ספר_נבחר.ספר,
                     lstפרקים.SelectedItem,
                     פסוקים,
                     חישוב_גימטריה.רגיל(פסוקים, false, false),
@@ -278,25 +278,25 @@ namespace חישוב_תורני.פקדים.בקיאות
                 switch (tabs.SelectedIndex)
                 {
                     case 0:
-                        אובייקט = lstפרשיות.SelectedItem as מניין_הפסוקים;
+                        ספר_נבחר = lstפרשיות.SelectedItem as מניין_הפסוקים;
                         lst_SelectionChanged(lstפרשיות, e);
                         break;
 
                     case 1:
-                        אובייקט = lstתנך.SelectedItem as מניין_הפסוקים;
+                        ספר_נבחר = lstתנך.SelectedItem as מניין_הפסוקים;
                         lst_SelectionChanged(lstתנך, e);
                         break;
 
                     case 2:
-                        אובייקט = lstמשניות.SelectedItem as מניין_הפסוקים;
+                        ספר_נבחר = lstמשניות.SelectedItem as מניין_הפסוקים;
                         lst_SelectionChanged(lstמשניות, e);
                         break;
                 }
 
                 // With nothing selected on the new tab, this falls back to the same default as the
                 // constructor.
-                if (אובייקט == null)
-                    אובייקט = new מניין_הפסוקים { ספר = "בראשית", פרקים = "א' - ו'" };
+                if (ספר_נבחר == null)
+                    ספר_נבחר = new מניין_הפסוקים { ספר = "בראשית", פרקים = "א' - ו'" };
 
                 lstפרקים_SelectionChanged();
             }
