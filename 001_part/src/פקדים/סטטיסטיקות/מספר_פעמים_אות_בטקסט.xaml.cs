@@ -92,8 +92,8 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
 						ספירת_אותיות(אות);
 
 				var בחולם = false;
-				var חיר = false;
-				var ניקוד_אחרון = 'א';
+				var זה_דגש = false;
+				var תו_קודם = 'א';
 
 				foreach (char אות in טקסט)
 				{
@@ -110,16 +110,16 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
 					// A dagesh is classified by the character just before it: after ו or a space
 					// it counts as שורוק, otherwise as דגש.
 					if (אות == 'ּ')
-						חיר = true;
-					if (חיר)
+						זה_דגש = true;
+					if (זה_דגש)
 					{
-						חיר = false;
-						if (ניקוד_אחרון == 'ו' || ניקוד_אחרון == ' ') שורוק++;
+						זה_דגש = false;
+						if (תו_קודם == 'ו' || תו_קודם == ' ') שורוק++;
 						else דגש++;
 					}
 					// This is set after the checks so that the next iteration sees this character
 					// as the previous one.
-					ניקוד_אחרון = אות;
+					תו_קודם = אות;
 				}
 
 				הצבה();
