@@ -33,18 +33,18 @@ namespace חישוב_תורני.מידע_והסברים
             ctrlהגדרות_מילוי.שינוי_הגדרת_מילוי += (s, e) => ctrlטבלה.הצבה(ctrlטבלה.סוג_נבחר);
 
             //גימטריות 
-            הסברי_גימטריות ה = new הסברי_גימטריות();
+            הסברי_גימטריות מאגר_הסברים = new הסברי_גימטריות();
 
             ctrlטבלה.הצבה(סוג);
-            txtהסבר.Text = ה.הסבר(סוג);
+            txtהסבר.Text = מאגר_הסברים.הסבר(סוג);
             // Selecting the list item also fires its handler, which reloads the same table and
             // explanation.
             lst.SelectedItem = טקסט_לקבוע.סוג_גימטריה_לטקסט(סוג);
 
             //מאמרים 
-            מאמרים מא = new מאמרים();
+            מאמרים מאגר_מאמרים = new מאמרים();
             this.מאמר_נבחר = מאמר_נבחר;
-            txtמאמר.Text = מא.מאמר(מאמר_נבחר);
+            txtמאמר.Text = מאגר_מאמרים.מאמר(מאמר_נבחר);
             tItemמאמרים.IsSelected = בחירת_מאמרים;
             // The article list shows enum names with underscores turned into spaces, so the
             // selection is matched in that form.
@@ -55,14 +55,14 @@ namespace חישוב_תורני.מידע_והסברים
         {
             try
             {
-                הסברי_גימטריות הס = new הסברי_גימטריות();
+                הסברי_גימטריות מאגר_הסברים = new הסברי_גימטריות();
 
                 // Only the first selected item is used; an empty selection throws and is caught
                 // and logged.
                 סוגי_גימטריה סוג = טקסט_לקבוע.טקסט_לסוג_גימטריה((e.OriginalSource as ListBox).SelectedItems[0].ToString());
 
                 ctrlטבלה.הצבה(סוג);
-                txtהסבר.Text = הס.הסבר(סוג);
+                txtהסבר.Text = מאגר_הסברים.הסבר(סוג);
             }
             catch (Exception ex)
             {
@@ -75,11 +75,11 @@ namespace חישוב_תורני.מידע_והסברים
         {
             try
             {
-                מאמרים מא = new מאמרים();
+                מאמרים מאגר_מאמרים = new מאמרים();
                 // The list shows names with spaces; converting back to underscores must yield an
                 // enum member name exactly, or Parse throws and the article text stays as before.
                 מאמר_נבחר = (סוגי_מאמרים)Enum.Parse(typeof(סוגי_מאמרים), טקסט_לקבוע.רווחים_וקו_תחתון((e.OriginalSource as ListBox).SelectedItems[0].ToString(), false));
-                txtמאמר.Text = מא.מאמר(מאמר_נבחר);
+                txtמאמר.Text = מאגר_מאמרים.מאמר(מאמר_נבחר);
             }
             catch (Exception ex)
             {
