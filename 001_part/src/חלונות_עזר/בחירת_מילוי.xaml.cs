@@ -34,35 +34,35 @@ namespace חישוב_תורני.חלונות_עזר
         {
             try
             {
-                string str = ((System.Windows.Controls.RadioButton)sender).Content.ToString();
+                string תווית = ((System.Windows.Controls.RadioButton)sender).Content.ToString();
                 //בדיקה מיוחדת של שין ימין ושמאל
-                if (str.StartsWith("ש'"))
+                if (תווית.StartsWith("ש'"))
                 {
                     // The two shin-side buttons store "שמאלי" or "ימני" rather than their label
                     // text.
-                    str = str.Contains("שמאל") ? "שמאלי" : "ימני";
-                    הגדרות_מילוי[חוקי_מילוי.ש_צד] = str;
+                    תווית = תווית.Contains("שמאל") ? "שמאלי" : "ימני";
+                    הגדרות_מילוי[חוקי_מילוי.ש_צד] = תווית;
                 }
                 else
                 {
                     //האם ספרה
-                    if (Enum.TryParse(str, out כללים dd))
+                    if (Enum.TryParse(תווית, out כללים כלל))
                     {
                         // The key is the integer value of the כללים member, so it must match the
                         // keys seeded in חוקי_ספרות_בסיס (1, 2, 3, 8).
-                        int num = (int)dd;
-                        הגדרות_ספרות[num] = str;
+                        int ספרה = (int)כלל;
+                        הגדרות_ספרות[ספרה] = תווית;
                     }
                     else
                     {
                         // The key is the first character of the label, e.g. "אליף" maps to א.
                         // Every letter label must begin with a character that names a חוקי_מילוי
                         // member, or Parse throws and the choice is only logged.
-                        חוקי_מילוי letter = (חוקי_מילוי)Enum.Parse(typeof(חוקי_מילוי), str[0].ToString());
-                        הגדרות_מילוי[letter] = str;
+                        חוקי_מילוי אות = (חוקי_מילוי)Enum.Parse(typeof(חוקי_מילוי), תווית[0].ToString());
+                        הגדרות_מילוי[אות] = תווית;
                     }
                 }
-                LoggerBL.Log.Debug("הגדרת מילוי חדשה: {0}", str);
+                LoggerBL.Log.Debug("הגדרת מילוי חדשה: {0}", תווית);
             }
             catch (Exception ex)
             {
