@@ -36,15 +36,15 @@ namespace חישוב_תורני.חלונות_עזר
                     LoggerBL.Log.Debug("קובץ מספרים נטען בהצלחה");
                     using (StreamReader reader = new StreamReader(dialog.OpenFile(), Encoding.GetEncoding("windows-1255")))
                     {
-                        int num = 0;
+                        int מספר = 0;
                         string טקסט = reader.ReadToEnd();
                         // Pieces that are not whole numbers in int range are skipped silently,
                         // e.g. "7.5" or "12a". Surrounding spaces are accepted by int.TryParse.
                         // Results append to earlier loads.
                         var שורות = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var שורה in שורות)
-                            if (int.TryParse(שורה, out num))
-                                רשימת_מספרים.Add(num);
+                            if (int.TryParse(שורה, out מספר))
+                                רשימת_מספרים.Add(מספר);
                         LoggerBL.Log.Debug("סה\"כ ערכי מספרים {0} מתוך {1}", שורות.Length, רשימת_מספרים.Count);
                     }
                     LoggerBL.Log.Debug("ערכים מספרים נוספו בהצלחה");
@@ -63,12 +63,12 @@ namespace חישוב_תורני.חלונות_עזר
             // are kept.
             if(!string.IsNullOrEmpty(txtטקסט_חופשי.Text))
             {
-                int num = 0;
+                int מספר = 0;
                 string טקסט = txtטקסט_חופשי.Text;
                 var שורות = טקסט.Split(תוספות_לטקסטים.פיצול_טקסט, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var שורה in שורות)
-                    if (int.TryParse(שורה, out num))
-                        רשימת_מספרים.Add(num);
+                    if (int.TryParse(שורה, out מספר))
+                        רשימת_מספרים.Add(מספר);
             }
             // Confirm sets the flag even if nothing parsed, so the list may be empty.
             אישור = true;
