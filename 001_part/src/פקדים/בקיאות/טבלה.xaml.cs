@@ -263,10 +263,10 @@ namespace חישוב_תורני.פקדים.בקיאות
                 });
                 // Rebinding needs a new array, because assigning the same list instance to
                 // ItemsSource would not refresh the view after the in-place sort.
-                var tempList = new פסוק_לטבלת_בקיאות[רשימת_פסוקים.Count];
-                רשימת_פסוקים.CopyTo(tempList);
+                var עותק_ממויין = new פסוק_לטבלת_בקיאות[רשימת_פסוקים.Count];
+                רשימת_פסוקים.CopyTo(עותק_ממויין);
                 lblממויין.Text = "ממויין לפי עמודת " + sortBy;
-                lst.ItemsSource = tempList;
+                lst.ItemsSource = עותק_ממויין;
                 if (!string.IsNullOrEmpty(txtסינון.Text))
                     btnסנן_Click(sender, e);
         }
