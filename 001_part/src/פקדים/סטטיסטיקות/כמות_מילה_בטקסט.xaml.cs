@@ -62,7 +62,7 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
         {
             try
             {
-                int iMatches;
+                int כמות;
                 // Counting happens only while live checking is on, or while the button is
                 // recounting all rows.
                 if (cbxבדיקה_בשינוי_טקסט.IsChecked == false && !מחשב_הכל) return 0;
@@ -76,14 +76,14 @@ namespace חישוב_תורני.פקדים.סטטיסטיקות
                 // In exact mode the word must have a space or an end of the text on both sides.
                 // The spaces are only looked at, so one space between two occurrences serves both.
                 if (cbxבדיקה_מדוייקת.IsChecked == true)
-                    iMatches = Regex.Matches(טקסט, string.Format("(?<=^| ){0}(?= |$)", Regex.Escape(טקסט_לחיפוש))).Count;
+                    כמות = Regex.Matches(טקסט, string.Format("(?<=^| ){0}(?= |$)", Regex.Escape(טקסט_לחיפוש))).Count;
                 else
                     // Each occurrence adds one piece to the split, so the count is pieces minus one.
                     // For example, "אב גד אב" searched for "אב" splits into 3 pieces, giving 2.
                     // Matches do not overlap, since the split moves past each one.
-                    iMatches = טקסט.Split(new[] { טקסט_לחיפוש }, StringSplitOptions.None).Length - 1;
-                LoggerBL.Log.Debug("כמות מילה בטקסט. טקסט: {0}, כמות: {1}",טקסט_לחיפוש ,iMatches);
-                return iMatches;
+                    כמות = טקסט.Split(new[] { טקסט_לחיפוש }, StringSplitOptions.None).Length - 1;
+                LoggerBL.Log.Debug("כמות מילה בטקסט. טקסט: {0}, כמות: {1}",טקסט_לחיפוש ,כמות);
+                return כמות;
             }
             catch (Exception e)
             {
