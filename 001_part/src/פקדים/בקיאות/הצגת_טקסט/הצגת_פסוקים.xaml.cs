@@ -136,13 +136,13 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
 
                 if (coxפרשה_עד.IsEnabled)
                 {
-                    List<string> lst_choose = ספרים.פרשיות_לספר(טקסט_לקבוע.טקסט_לספר_תורה(str_selected_book));
+                    List<string> פרשות_עד = ספרים.פרשיות_לספר(טקסט_לקבוע.טקסט_לספר_תורה(str_selected_book));
                     // Within one book, end portions start at the chosen start portion, so Skip
                     // uses the start box index; this assumes the start box lists the whole book
                     // from its first portion.
-                    if (coxספר_מ.Text == coxספר_עד.Text) lst_choose = lst_choose.Skip(coxפרשה_מ.SelectedIndex).ToList();
+                    if (coxספר_מ.Text == coxספר_עד.Text) פרשות_עד = פרשות_עד.Skip(coxפרשה_מ.SelectedIndex).ToList();
 
-                    coxפרשה_עד.ItemsSource = lst_choose;
+                    coxפרשה_עד.ItemsSource = פרשות_עד;
                     coxפרשה_עד.Text = coxפרשה_עד.Items[0].ToString();
                 }
                 else
@@ -172,14 +172,14 @@ namespace חישוב_תורני.פקדים.בקיאות.הצגת_טקסט
                 // The end portion list is narrowed only when both ends are in the same book.
                 if (coxספר_מ.Text == coxספר_עד.Text)
                 {
-                    טקסטים.ספרים.תורה tor = טקסט_לקבוע.טקסט_לספר_תורה(coxספר_מ.Text);
-                    int compared = טקסטים.ספרים.השוואת_פרשות(tor, פרשה_נבחרת, coxפרשה_עד.Text);
+                    טקסטים.ספרים.תורה ספר_תורה = טקסט_לקבוע.טקסט_לספר_תורה(coxספר_מ.Text);
+                    int compared = טקסטים.ספרים.השוואת_פרשות(ספר_תורה, פרשה_נבחרת, coxפרשה_עד.Text);
                     // A nonzero comparison rebuilds the end list from the start portion; only a
                     // result of 1 also resets the end text, so an end portion still at or after
                     // the start keeps its choice.
                     if (compared != 0)
                     {
-                        coxפרשה_עד.ItemsSource = ספרים.פרשיות_לספר(tor).Skip(ספרים.פרשיות_לספר(tor).IndexOf(פרשה_נבחרת));
+                        coxפרשה_עד.ItemsSource = ספרים.פרשיות_לספר(ספר_תורה).Skip(ספרים.פרשיות_לספר(ספר_תורה).IndexOf(פרשה_נבחרת));
                     }
 
                     if (compared == 1) coxפרשה_עד.Text = coxפרשה_עד.Items[0].ToString();
