@@ -17,9 +17,9 @@ namespace חישוב_תורני.תוספות_למחלקות
         #region bool_
 
         /// <returns>כן \ לא </returns>
-        public static string כן_לא(this bool bool_)
+        public static string כן_לא(this bool ערך)
         {
-            return bool_ ? "כן" : "לא";
+            return ערך ? "כן" : "לא";
         }
 
 
@@ -68,9 +68,9 @@ namespace חישוב_תורני.תוספות_למחלקות
         public static string אנגלית_לעברית(this string טקסט)
         {
             StringBuilder טקסט_בעברית = new StringBuilder();
-            foreach (var char_ in טקסט)
+            foreach (var תו in טקסט)
             {
-                טקסט_בעברית.Append(החלפת_תו(char_));
+                טקסט_בעברית.Append(החלפת_תו(תו));
             }
 
             return טקסט_בעברית.ToString();
@@ -364,46 +364,46 @@ namespace חישוב_תורני.תוספות_למחלקות
         {
             StringBuilder מחרוזת = new StringBuilder();
 
-            foreach (char char_ in טקסט)
+            foreach (char תו in טקסט)
             {
                 // Space, hyphen and character code 1470 all become a single space. Every other
                 // non-Hebrew character is dropped, including digits, punctuation and line breaks.
-                if (תוספות_לטקסטים.זה_אות_עברית(char_) || char_ == ' ' || char_ == '-' || char_ == 1470)
+                if (תוספות_לטקסטים.זה_אות_עברית(תו) || תו == ' ' || תו == '-' || תו == 1470)
                 {
-                    if ((char_ == ' ' || char_ == '-') || char_ == 1470)
+                    if ((תו == ' ' || תו == '-') || תו == 1470)
                     {
                         מחרוזת.Append(' ');
                         continue;
                     }
 
-                    if (תוספות_לטקסטים.זה_אות_עברית(char_)) מחרוזת.Append(char_);
+                    if (תוספות_לטקסטים.זה_אות_עברית(תו)) מחרוזת.Append(תו);
                 }
             }
             return מחרוזת.ToString();
         }
         public static string ללא_רווח(this string טקסט)
         {
-            StringBuilder ttt = new StringBuilder();
+            StringBuilder תוצאה = new StringBuilder();
 
             for (int i = 0; i < טקסט.Length; i++)
                 if (טקסט[i] == ' ')
                 {
                 }
-                else ttt.Append(טקסט[i].ToString()); ;
+                else תוצאה.Append(טקסט[i].ToString());
 
-            return ttt.ToString();
+            return תוצאה.ToString();
         }
         public static string ללא_ירידת_שורה(this string טקסט)
         {
-            StringBuilder ttt = new StringBuilder();
+            StringBuilder תוצאה = new StringBuilder();
 
             for (int i = 0; i < טקסט.Length; i++)
                 if (טקסט[i] == '\n' || טקסט[i] == '\t' || טקסט[i] == '\r')
                 {
                 }
-                else ttt.Append(טקסט[i].ToString());
+                else תוצאה.Append(טקסט[i].ToString());
 
-            return ttt.ToString();
+            return תוצאה.ToString();
         }
         /// <param name="טקסט">טקסט עם כמה מילים</param>
         /// <returns>רשימה של כל מילה שהייתה בטקסט</returns>
@@ -448,31 +448,31 @@ namespace חישוב_תורני.תוספות_למחלקות
         {
             try
             {
-                StringBuilder ttt = new StringBuilder();
+                StringBuilder תוצאה = new StringBuilder();
 
                 for (int i = 0; i < טקסט.Length; i++)
                 {
-                    bool בדיקה = false;
+                    bool רק_רווחים = false;
 
                     // A character is dropped only if it and everything after it are spaces, so
                     // only trailing spaces go and inner runs stay. For example, "א  ב  " becomes
                     // "א  ב". Each position rescans the rest of the string, so the work grows with
                     // the square of the length.
-                    var str = טקסט.Substring(i, טקסט.Length - i);
-                    for (int j = 0; j < str.Length; j++)
+                    var שארית = טקסט.Substring(i, טקסט.Length - i);
+                    for (int j = 0; j < שארית.Length; j++)
                     {
-                        var char_ = str[j];
-                        if (char_.ToString() != " ")
+                        var תו = שארית[j];
+                        if (תו.ToString() != " ")
                         {
-                            בדיקה = false;
+                            רק_רווחים = false;
                             break;
                         }
-                        else בדיקה = true;
+                        else רק_רווחים = true;
                     }
-                    if (!בדיקה)
-                        ttt.Append(טקסט[i]);
+                    if (!רק_רווחים)
+                        תוצאה.Append(טקסט[i]);
                 }
-                return ttt.ToString();
+                return תוצאה.ToString();
             }
             catch (Exception ex)
             {
@@ -505,8 +505,8 @@ namespace חישוב_תורני.תוספות_למחלקות
                 // count as spaces, just as in the search word. Splitting on the word and taking
                 // the count minus one gives the occurrences. Matches don't overlap, so "אאא"
                 // searched for "אא" gives 1.
-                string[] temp = עברית_בלבד(טקסט).Split(new string[] { טקסט_לחיפוש }, StringSplitOptions.None);
-                return temp.Length - 1;
+                string[] חלקים = עברית_בלבד(טקסט).Split(new string[] { טקסט_לחיפוש }, StringSplitOptions.None);
+                return חלקים.Length - 1;
             }
             catch (Exception ex)
             {
