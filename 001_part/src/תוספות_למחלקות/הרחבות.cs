@@ -133,8 +133,8 @@ namespace חישוב_תורני.תוספות_למחלקות
             }
             return מופחת.ToString();
         }
-        /// <param name="מילה">מחרוזת של מילון</param>
-        /// <returns>המחרוזת ללא האותיות הסופיות</returns>
+        /// <param name="אות">תו בודד</param>
+        /// <returns>האות בצורתה הרגילה</returns>
         public static char ללא_אות_סופית(this char אות)
         {
             switch (אות)
@@ -163,8 +163,8 @@ namespace חישוב_תורני.תוספות_למחלקות
             }
             return מופחת.ToString();
         }
-        /// <param name="מילה">מחרוזת של מילון</param>
-        /// <returns>המחרוזת עם כל האותיות הסופיות</returns>
+        /// <param name="אות">תו בודד</param>
+        /// <returns>האות בצורתה הסופית, אם יש לה כזו</returns>
         public static char אות_סופית(this char אות)
         {
             switch (אות)
