@@ -24,16 +24,16 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// 1234, the thousands digit becomes a remainder of 0, a -1 marker and then 1. Reversed,
         /// this gives 1, geresh, 200, 30, 4. Zero returns an empty string.
         /// </summary>
-        public static string מספר_לאותיות(int num)
+        public static string מספר_לאותיות(int מספר)
         {
             try
             {
                 var תוצאה = "";
                 var ערכים = new List<int>();
                 var מכפיל = 1;
-                while (num != 0)
+                while (מספר != 0)
                 {
-                    var ספרה = num % 10;
+                    var ספרה = מספר % 10;
                     // Scales the digit by its place, so a 2 in the hundreds place becomes 200.
                     ספרה *= מכפיל;
                     _400 = 0;
@@ -47,7 +47,7 @@ namespace חישוב_תורני.תוספות_למחלקות
                         ערכים.Add(-1);
                         ערכים.Add(מספר_גדול_לאות(_1000));
                     }
-                    num /= 10;
+                    מספר /= 10;
                     מכפיל *= 10;
                 }
                 ערכים.Reverse();
@@ -92,19 +92,19 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// Removes 1000s and then 400s, counting them in _1000 and _400, and returns the remainder
         /// below 400.
         /// </summary>
-        private static int מספר_גדול_לאות(int num)
+        private static int מספר_גדול_לאות(int מספר)
         {
-            if (num >= 1000)
+            if (מספר >= 1000)
             {
                 _1000++;
-                return מספר_גדול_לאות(num - 1000);
+                return מספר_גדול_לאות(מספר - 1000);
             }
-            if (num >= 400)
+            if (מספר >= 400)
             {
                 _400++;
-                return מספר_גדול_לאות(num - 400);
+                return מספר_גדול_לאות(מספר - 400);
             }
-            return num;
+            return מספר;
         }
 
         /// <summary>
@@ -141,18 +141,18 @@ namespace חישוב_תורני.תוספות_למחלקות
             try
             {
                 if (חוקים == null || string.IsNullOrEmpty(טקסט)) return "";
-                var ss = new StringBuilder();
+                var תוצאה = new StringBuilder();
                 int מספר;
                 foreach (var תו in טקסט)
                 {
                     // Each digit character is converted on its own, so "12" becomes two words.
                     // רווח_בודד_בין_מילים then collapses the doubled spaces.
                     if (int.TryParse(תו.ToString(), out מספר))
-                        ss.Append(מספר_למילה(מספר, חוקים) + " ");
+                        תוצאה.Append(מספר_למילה(מספר, חוקים) + " ");
                     else
-                        ss.Append(תו);
+                        תוצאה.Append(תו);
                 }
-                return הרחבות.רווח_בודד_בין_מילים(ss.ToString());
+                return הרחבות.רווח_בודד_בין_מילים(תוצאה.ToString());
             }
             catch (Exception ex)
             {
@@ -230,32 +230,32 @@ namespace חישוב_תורני.תוספות_למחלקות
 
         public static string אותיות_סופיות_בסוף_מילה(this string מילה)
         {
-            var ss = new StringBuilder();
+            var תוצאה = new StringBuilder();
             foreach (var אות in מילה)
             {
                 switch (אות)
                 {
                     case 'כ':
-                        ss.Append('ך');
+                        תוצאה.Append('ך');
                         break;
                     case 'מ':
-                        ss.Append('ם');
+                        תוצאה.Append('ם');
                         break;
                     case 'נ':
-                        ss.Append('ן');
+                        תוצאה.Append('ן');
                         break;
                     case 'פ':
-                        ss.Append('ף');
+                        תוצאה.Append('ף');
                         break;
                     case 'צ':
-                        ss.Append('ץ');
+                        תוצאה.Append('ץ');
                         break;
                     default:
-                        ss.Append(אות);
+                        תוצאה.Append(אות);
                         break;
                 }
             }
-            return ss.ToString();
+            return תוצאה.ToString();
         }
     }
 }
