@@ -13,8 +13,7 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// </summary>
         public static List<string> צירופים_למילה(this string מילה)
         {
-            var str = מילה.ToCharArray();
-            return GetPer(str);
+            return GetPer(מילה.ToCharArray());
         }
         private static void Swap(ref char a, ref char b)
         {
@@ -29,8 +28,7 @@ namespace חישוב_תורני.תוספות_למחלקות
         private static List<string> GetPer(char[] list)
         {
             List<string> lst = new List<string>();
-            int x = list.Length - 1;
-            return GetPer(list, 0, x, lst);
+            return GetPer(list, 0, list.Length - 1, lst);
         }
 
         private static List<string> GetPer(char[] list, int k, int m, List<string> lst)
