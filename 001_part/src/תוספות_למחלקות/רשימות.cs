@@ -86,8 +86,8 @@ namespace חישוב_תורני.תוספות_למחלקות
             var רשימת_מקורית = new List<סוגי_חילופים>();
             var רשימה_מחולפת = new List<string>();
 
-            // 0..22 must cover סוגי_חילופים. The same bound is repeated in רשימת_סוגי_חילופים and
-            // must stay in step with it.
+            // 0..22 covers every סוגי_חילופים member but the last, מקור. The same bound is
+            // repeated in רשימת_סוגי_חילופים and must stay in step with it.
             for (int i = 0; i <= 22; i++)
                 רשימת_מקורית.Add((סוגי_חילופים)i);
 
