@@ -154,14 +154,14 @@ namespace חישוב_תורני.תוספות_למחלקות
         /// <returns>המחרוזת עם האותיות הסופיות</returns>
         public static string אותיות_סופיות(this string מילה)
         {
-            StringBuilder מופחת = new StringBuilder();
+            StringBuilder תוצאה = new StringBuilder();
             foreach (var אות in מילה)
             {
                 // Every כ, מ, נ, פ and צ is turned into its final form wherever it appears, not
                 // only at the end of a word. For example, "מכה" becomes "םךה".
-                מופחת.Append(אות.אות_סופית());
+                תוצאה.Append(אות.אות_סופית());
             }
-            return מופחת.ToString();
+            return תוצאה.ToString();
         }
         /// <param name="אות">תו בודד</param>
         /// <returns>האות בצורתה הסופית, אם יש לה כזו</returns>
