@@ -21,18 +21,18 @@ namespace LoggerBL
                 if (!File.Exists(logPath)) return null;
            
                 var rows = new ObservableCollection<ViewerRow>();
-                List<string> strs;
+                List<string> lines;
                 using (var fs = File.OpenRead(logPath))
                 {
                     using (var reader = new StreamReader(fs))
-                        strs = reader.ReadToEnd().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                        lines = reader.ReadToEnd().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
-                if (strs != null)
-                    foreach (var linesplit in strs)
+                if (lines != null)
+                    foreach (var line in lines)
                     {
                         // RemoveEmptyEntries also drops empty fields, so a line with a blank field
                         // has fewer parts and may fall into an older format branch or be skipped.
-                        var split = linesplit.Split(new[] { Extensions.GetSeperator() }, StringSplitOptions.RemoveEmptyEntries);
+                        var split = line.Split(new[] { Extensions.GetSeperator() }, StringSplitOptions.RemoveEmptyEntries);
                         // Parts beyond the fifth are ignored; a message that itself contains the
                         // separator loses everything after it.
                         if (split.Length >= 5)

@@ -91,7 +91,7 @@ namespace LoggerBL
                 // The fields are split on three spaces, a bar and three spaces, in the order date,
                 // level, message. Pieces after the third are dropped, so a message containing the
                 // separator is cut short.
-                var viewerRows = viewerRow.Split(new[] { "   |   " }, StringSplitOptions.RemoveEmptyEntries).ToArray();
+                var viewerRows = viewerRow.Split(new[] { "   |   " }, StringSplitOptions.RemoveEmptyEntries);
 
                 // Fewer than three pieces throws here, and the catch returns a default row with
                 // every field null.
