@@ -30,7 +30,7 @@ namespace חישוב_תורני.LoggerViewer
 		/// <summary>
 		/// Read once, when the field is initialised.
 		/// </summary>
-		private string filePath = @Log.FileName;
+		private string filePath = Log.FileName;
 
 		public LoggerViewer()
 		{
@@ -166,11 +166,11 @@ namespace חישוב_תורני.LoggerViewer
 				SetLogFile(filePath);
 				// Rows are rebuilt to add a colour. Concatenation treats null as empty, so "ריק"
 				// is shown only when both Message and Date are null or empty.
-				var tmp = new ObservableCollection<ViewerRow>();
+				var coloredRows = new ObservableCollection<ViewerRow>();
 
 				foreach (var item in lstViewerRows)
 				{
-					tmp.Add(new ViewerRow()
+					coloredRows.Add(new ViewerRow()
 					{
 						ID = item.ID,
 						Date = item.Date,
@@ -182,7 +182,7 @@ namespace חישוב_תורני.LoggerViewer
 					});
 				}
 				// The filter reads lstViewerRows, so it must point to the rebuilt rows.
-				lstViewerRows = tmp;
+				lstViewerRows = coloredRows;
 				lstViewer.ItemsSource = lstViewerRows;
 			}
 			catch (Exception e)
