@@ -95,7 +95,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                     // past the target.
                     if (i > מספר)
                         break;
-                    for (int j = 0; j < פסוקים[i].ToCharArray().Length; j++)
+                    for (int j = 0; j < פסוקים[i].Length; j++)
                     {
                         // Spaces are skipped, so only letters are counted. j still indexes the
                         // full verse string, which matches the Run text highlighted below.
@@ -146,7 +146,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         {
             try
             {
-                int מספר = int.Parse(numמילה.NumValue.ToString());
+                int מספר = numמילה.NumValue;
                 if (מספר == 0) return;
 
                 List<string> פסוקים = רשימה_של_פסוקי_התורה_מדוייק.רשימה;

@@ -103,7 +103,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
 
         void הצבה(object sender, EventArgs e) {
             try {
-                if (int.Parse(numמספר_פסוק_הפוך.NumValue.ToString()) == 0)
+                if (numמספר_פסוק_הפוך.NumValue == 0)
                     return;
 
                 //PARTICULAR CHUMASH BINO

@@ -68,7 +68,7 @@ namespace חישוב_תורני.פקדים.ראשי
                 // other sender falls back to the text control's current values.
                 string[] tag = sender is string[] ? (string[]) sender :
                     new[] {ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי, ctrlטקסט_לחישוב.סוג_חישוב};
-                string text = tag[0]?.ToString() ?? ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי ?? "";
+                string text = tag[0] ?? ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי ?? "";
                 // Digits are turned into Hebrew letters first, so every child view works on the
                 // same letters.
                 text = text.טקסט_עם_מספרים_לעברית(מחלקת_בסיס.קובץ_שמירה.הגדרות_ספרות);
