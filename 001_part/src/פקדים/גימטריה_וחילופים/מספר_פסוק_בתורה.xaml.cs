@@ -50,9 +50,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
                 // Mirrors the value into the from-the-end field first, then wraps 5846 back to 1
                 // and 0 round to 5845.
                 מספר_רגיל = numמספר_פסוק.NumValue;
-                numמספר_פסוק_הפוך.SetNumberOnText(5846 - מספר_רגיל);
+                numמספר_פסוק_הפוך.SetNumberOnText(מספר_פסוקים_בתורה + 1 - מספר_רגיל);
 
-                if (מספר_רגיל == 5846) {
+                if (מספר_רגיל == מספר_פסוקים_בתורה + 1) {
                     מספר_רגיל = 1;
                     numמספר_פסוק.NumValue = 1;
                 }
@@ -81,9 +81,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
         void numמספר_פסוק_הפוך_ValueChanged(object sender, EventArgs e) {
             try {
                 מספר_הפוך = numמספר_פסוק_הפוך.NumValue;
-                numמספר_פסוק.SetNumberOnText(5846 - מספר_הפוך);
+                numמספר_פסוק.SetNumberOnText(מספר_פסוקים_בתורה + 1 - מספר_הפוך);
 
-                if (מספר_הפוך == 5846) {
+                if (מספר_הפוך == מספר_פסוקים_בתורה + 1) {
                     מספר_הפוך = 1;
                     numמספר_פסוק_הפוך.NumValue = 1;
                 }
