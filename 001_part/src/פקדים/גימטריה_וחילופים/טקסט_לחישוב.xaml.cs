@@ -35,10 +35,10 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         {
             InitializeComponent();
 
-            List<string> a = new List<string> { "רגיל", "משולש מילה", "משולש מילה הפוך" };
-            a.AddRange(תוספות_למחלקות.רשימות.רשימת_חילופים());
+            List<string> סוגי_החלפה = new List<string> { "רגיל", "משולש מילה", "משולש מילה הפוך" };
+            סוגי_החלפה.AddRange(תוספות_למחלקות.רשימות.רשימת_חילופים());
 
-            coxהחלפת_טקסט.ItemsSource = a;
+            coxהחלפת_טקסט.ItemsSource = סוגי_החלפה;
             // The default "רגיל" means no substitution is applied.
             coxהחלפת_טקסט.Text = coxהחלפת_טקסט.Items[0].ToString();
 
@@ -72,19 +72,19 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 תיבת_טקסט_נוכחית = תיבת_טקסט;
                 טקסט_חישוב = טקסט;
 
-                bool f = true;
+                bool זה_פלינדרום = true;
                 for (int i = 0; i < טקסט_חישוב.Length; i++)
                 {
                     if (טקסט_חישוב[i] != טקסט_חישוב[טקסט_חישוב.Length - i - 1])
                     {
-                        f = false;
+                        זה_פלינדרום = false;
                         break;
                     }
                 }
 
-                // An empty or one-character text passes the loop with f still true. The length
+                // An empty or one-character text passes the loop with זה_פלינדרום still true. The length
                 // check keeps those from being labelled a palindrome, while "אבא" is labelled one.
-                grpטקסט.Header = f && טקסט_חישוב.Length > 1 ? "טקסט (פלינדרום)" : "טקסט";
+                grpטקסט.Header = זה_פלינדרום && טקסט_חישוב.Length > 1 ? "טקסט (פלינדרום)" : "טקסט";
 
                 // This keeps the box's own text, before the repetition and substitution that go
                 // into טקסט_חישוב.
@@ -231,9 +231,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         {
             try
             {
-                IEnumerable<TextBox> f = this.FindVisualChildren<TextBox>();
+                IEnumerable<TextBox> תיבות_טקסט = this.FindVisualChildren<TextBox>();
 
-                foreach (TextBox txt in f)
+                foreach (TextBox txt in תיבות_טקסט)
                 {
                     Log.Debug("החלפת טקסט מאנגלית לעברית. טקסט {0}", txt.Text);
 
@@ -255,14 +255,14 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
             {
                 Log.Debug("מחיקת כל תיבות הטקסט בטקסט לחישוב");
 
-                IEnumerable<TextBox> f = this.FindVisualChildren<TextBox>();
+                IEnumerable<TextBox> תיבות_טקסט = this.FindVisualChildren<TextBox>();
 
                 // The repeat counts are read before the clear and written back after it, so they
                 // survive clearing every text box.
                 int השוואה1 = numהשוואה1.NumValue;
                 int השוואה2 = numהשוואה2.NumValue;
 
-                foreach (TextBox txt in f)
+                foreach (TextBox txt in תיבות_טקסט)
                     txt.Text = "";
 
                 numהשוואה1.NumValue = השוואה1;
@@ -292,27 +292,27 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 // button comes only from this lookup.
                 RadioButton rdo = this.FindChild<RadioButton>("rbtn" + txt.Name[3].ToString());
 
-                string s = "";
+                string טקסט = "";
 
                 if (txt.Name == "txt1" || txt.Name == "txt2")
                 {
-                    int נ = txt.Name == "txt1" ? numהשוואה1.NumValue : numהשוואה2.NumValue;
+                    int מספר_חזרות = txt.Name == "txt1" ? numהשוואה1.NumValue : numהשוואה2.NumValue;
 
                     // Each copy is followed by a space: with a count of 2, "אב" becomes "אב אב ".
                     // The trailing space means a repeated text is seldom found to be a palindrome.
-                    for (int i = 0; i < נ; i++)
-                        s += txt.Text + " ";
+                    for (int i = 0; i < מספר_חזרות; i++)
+                        טקסט += txt.Text + " ";
                 }
 
-                // A count of 0 leaves s empty, so the raw text is used as if the count were 1. An
+                // A count of 0 leaves טקסט empty, so the raw text is used as if the count were 1. An
                 // empty box with a count of 2 gives "  ", which is not empty, so the spaces are
                 // kept.
-                if (string.IsNullOrEmpty(s)) s = txt.Text;
+                if (string.IsNullOrEmpty(טקסט)) טקסט = txt.Text;
 
                 if (txt.Name == "txtטקסט_כללי") rdo = this.rbtn_כללי;
                 if (txt.Name == "txt10") rdo = this.rbtn10;
 
-                שינוי_טקסט_כללי(txt, rdo, s);
+                שינוי_טקסט_כללי(txt, rdo, טקסט);
             }
             catch (Exception ex)
             {
