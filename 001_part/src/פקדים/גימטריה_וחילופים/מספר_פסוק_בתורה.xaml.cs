@@ -107,29 +107,29 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
                     return;
 
                 //PARTICULAR CHUMASH BINO
-                טקסטים.חומש_בינו.פסוק_מול_שנה R = new טקסטים.חומש_בינו.פסוק_מול_שנה();
-                טקסטים.חומש_בינו.פסוקי_בינו pasukim = new טקסטים.חומש_בינו.פסוקי_בינו();
-                var PasukBino = pasukim.פסוק_בינו(מספר_רגיל);
+                טקסטים.חומש_בינו.פסוק_מול_שנה מידע_שנים = new טקסטים.חומש_בינו.פסוק_מול_שנה();
+                טקסטים.חומש_בינו.פסוקי_בינו פסוקים = new טקסטים.חומש_בינו.פסוקי_בינו();
+                var פסוק_בינו = פסוקים.פסוק_בינו(מספר_רגיל);
 
                 // Same verse as already shown: the fields are left as they are and the current
                 // text is reported again.
-                if (txtמקור.Text == PasukBino.מקור) {
+                if (txtמקור.Text == פסוק_בינו.מקור) {
                     if (סיום_חישוב != null) {
                         // Subscribers receive the text and the calculation type as sender, in this
                         // order.
-                        string[] s = { טקסט_לחישוב, סוג_חישוב };
-                        סיום_חישוב(s, e);
+                        string[] תוצאה = { טקסט_לחישוב, סוג_חישוב };
+                        סיום_חישוב(תוצאה, e);
                     }
                     return;
                 }
 
-                txtמקור.Text = PasukBino.מקור;
-                txtפרשיות.Text = PasukBino.פרשיות;
-                rtxtפסוק.Text = PasukBino.פסוק;
+                txtמקור.Text = פסוק_בינו.מקור;
+                txtפרשיות.Text = פסוק_בינו.פרשיות;
+                rtxtפסוק.Text = פסוק_בינו.פסוק;
 
-                טקסט_לחישוב = PasukBino.פסוק;
+                טקסט_לחישוב = פסוק_בינו.פסוק;
 
-                txtפסוק_מול_שנה.Text = R.מידע_על_השנה(מספר_רגיל);
+                txtפסוק_מול_שנה.Text = מידע_שנים.מידע_על_השנה(מספר_רגיל);
                 // "אין מידע" means there is no year note for this verse; the hand cursor appears
                 // only when a click will open one.
                 if (txtפסוק_מול_שנה.Text == "אין מידע")
@@ -138,8 +138,8 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
                     txtפסוק_מול_שנה.Cursor = Cursors.Hand;
 
                 if (סיום_חישוב != null) {
-                    string[] s = { טקסט_לחישוב, סוג_חישוב };
-                    סיום_חישוב(s, e);
+                    string[] תוצאה = { טקסט_לחישוב, סוג_חישוב };
+                    סיום_חישוב(תוצאה, e);
                 }
             }
             catch (Exception ex) {
@@ -162,9 +162,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
         private void lblחומש_בינו_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
             LoggerBL.Log.Debug("הסברים - חומש בינו");
 
-            var help = new מידע_והסברים.הסברים();
-            help.אתחול(מחלקת_בסיס, חישוב.קבועים.סוגי_גימטריה.רגיל, חישוב.קבועים.סוגי_מאמרים.חומש_בינו, true);
-            help.ShowDialog();
+            var הסברים = new מידע_והסברים.הסברים();
+            הסברים.אתחול(מחלקת_בסיס, חישוב.קבועים.סוגי_גימטריה.רגיל, חישוב.קבועים.סוגי_מאמרים.חומש_בינו, true);
+            הסברים.ShowDialog();
         }
 
 
@@ -180,9 +180,9 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
 
             // Opens the explanation window only when there is a real year note to show.
             if (txtפסוק_מול_שנה.Text != "אין מידע" && !string.IsNullOrEmpty(txtפסוק_מול_שנה.Text)) {
-                חישוב_תורני.מידע_והסברים.תצוגת_הסבר_שנה explan = new מידע_והסברים.תצוגת_הסבר_שנה();
-                explan.אתחול_טקסט(txtפסוק_מול_שנה.Text);
-                explan.ShowDialog();
+                חישוב_תורני.מידע_והסברים.תצוגת_הסבר_שנה הסבר = new מידע_והסברים.תצוגת_הסבר_שנה();
+                הסבר.אתחול_טקסט(txtפסוק_מול_שנה.Text);
+                הסבר.ShowDialog();
             }
         }
     }
