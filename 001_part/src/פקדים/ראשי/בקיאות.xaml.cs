@@ -69,7 +69,7 @@ namespace חישוב_תורני.פקדים.ראשי
         {
             try
             {
-                var ss = new StringBuilder();
+                var כל_הטקסט = new StringBuilder();
                 var i = 1;
 
                 var רשימת_פסוקים = new List<פסוק_לטבלת_בקיאות>();
@@ -95,7 +95,7 @@ namespace חישוב_תורני.פקדים.ראשי
 
                         רשימת_פסוקים.Add(new פסוק_לטבלת_בקיאות(i, מקור, טקסט, גימטריה, מלא));
 
-                        ss.Append(p.טקסט + " ");
+                        כל_הטקסט.Append(p.טקסט + " ");
                         p++;
                         i++;
                     }
@@ -110,13 +110,13 @@ namespace חישוב_תורני.פקדים.ראשי
 
                         רשימת_פסוקים.Add(new פסוק_לטבלת_בקיאות(i, מקור, טקסט, גימטריה, מלא));
 
-                        ss.Append(p.טקסט + " ");
+                        כל_הטקסט.Append(p.טקסט + " ");
                     }
                 }
                 // The same joined text feeds the table and the text box. An empty first text
                 // leaves both empty.
-                ctrlטבלה.הצבה_לטבלה(רשימת_פסוקים, ss.ToString());
-                txtטקסט.Text = ss.ToString();
+                ctrlטבלה.הצבה_לטבלה(רשימת_פסוקים, כל_הטקסט.ToString());
+                txtטקסט.Text = כל_הטקסט.ToString();
             }
             catch (Exception ex)
             {
@@ -129,7 +129,7 @@ namespace חישוב_תורני.פקדים.ראשי
         {
             try
             {
-                var ss = new StringBuilder();
+                var כל_הטקסט = new StringBuilder();
                 var i = 1;
 
                 var רשימת_פסוקים = new List<פסוק_לטבלת_בקיאות>();
@@ -149,7 +149,7 @@ namespace חישוב_תורני.פקדים.ראשי
 
                         רשימת_פסוקים.Add(new פסוק_לטבלת_בקיאות(i, מקור, טקסט, גימטריה, מלא));
 
-                        ss.Append(p.טקסט + " ");
+                        כל_הטקסט.Append(p.טקסט + " ");
                         p++;
                         i++;
                     }
@@ -165,11 +165,11 @@ namespace חישוב_תורני.פקדים.ראשי
 
                         רשימת_פסוקים.Add(new פסוק_לטבלת_בקיאות(i, מקור, טקסט, גימטריה, מלא));
 
-                        ss.Append(p.טקסט + " ");
+                        כל_הטקסט.Append(p.טקסט + " ");
                     }
                 }
-                ctrlטבלה.הצבה_לטבלה(רשימת_פסוקים, ss.ToString());
-                txtטקסט.Text = ss.ToString();
+                ctrlטבלה.הצבה_לטבלה(רשימת_פסוקים, כל_הטקסט.ToString());
+                txtטקסט.Text = כל_הטקסט.ToString();
             }
             catch (Exception ex)
             {
