@@ -66,19 +66,19 @@ namespace חישוב_תורני.פקדים.ראשי
             {
                 // A sender that is a string array carries the text and the calculation type. Any
                 // other sender falls back to the text control's current values.
-                string[] tag = sender is string[] ? (string[]) sender :
+                string[] נתונים = sender is string[] ? (string[]) sender :
                     new[] {ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי, ctrlטקסט_לחישוב.סוג_חישוב};
-                string text = tag[0] ?? ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי ?? "";
+                string טקסט = נתונים[0] ?? ctrlטקסט_לחישוב.טקסט_לחישוב_מקורי ?? "";
                 // Digits are turned into Hebrew letters first, so every child view works on the
                 // same letters.
-                text = text.טקסט_עם_מספרים_לעברית(מחלקת_בסיס.קובץ_שמירה.הגדרות_ספרות);
-                var gimetria = רגיל(text, false, false);
-                ctrlגימטריה_מורחבת.חישוב_והצבה(text);
-                ctrlחיבורים.חישוב_והצבה(text);
-                ctrlחילופים.חישוב_והצבה(text);
-                ctrlגימטריה_מורחבת.הצבת_סוג_חישוב(tag[1]);
-                ctrlמספר_אות_ומילה_בתורה.הכנס_מספר(gimetria);
-                ctrlגימטריה_דומה.בדוק(text);
+                טקסט = טקסט.טקסט_עם_מספרים_לעברית(מחלקת_בסיס.קובץ_שמירה.הגדרות_ספרות);
+                var גימטריה = רגיל(טקסט, false, false);
+                ctrlגימטריה_מורחבת.חישוב_והצבה(טקסט);
+                ctrlחיבורים.חישוב_והצבה(טקסט);
+                ctrlחילופים.חישוב_והצבה(טקסט);
+                ctrlגימטריה_מורחבת.הצבת_סוג_חישוב(נתונים[1]);
+                ctrlמספר_אות_ומילה_בתורה.הכנס_מספר(גימטריה);
+                ctrlגימטריה_דומה.בדוק(טקסט);
             }
             catch (Exception ex)
             {
