@@ -57,12 +57,12 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים {
         private async void btnחפש_Click(object sender, RoutedEventArgs e) {
             // Disabled while the search runs so that only one search is started at a time.
             btnחפש.IsEnabled = false;
-            var results = await חפש_פלידרום(num_מספר_מילים.NumValue, רשימת_מילים);
+            var results = await חפש_פלינדרום(num_מספר_מילים.NumValue, רשימת_מילים);
             lstתוצאות.ItemsSource = results;
             btnחפש.IsEnabled = true;
         }
 
-        private Task<List<string>> חפש_פלידרום(int מספר_מילים, List<string> רשימת_מילים) {
+        private Task<List<string>> חפש_פלינדרום(int מספר_מילים, List<string> רשימת_מילים) {
             // Runs the search off the UI thread so the window stays responsive; the results are
             // bound after the await, back on the UI thread.
             return Task.Factory.StartNew(() => חישוב.חישובים_כליים.פלינדרום(מספר_מילים, רשימת_מילים));

@@ -12,14 +12,14 @@ namespace חישוב_תורני.פקדים.ראשי
         {
             InitializeComponent();
 
-            ctrlמספר_פעמים_אות_בטקסט.לקיחת_טקסט_שהודבק += מספר_פעמים_אות_בטקסט1_לקיחת_טקסט_שהודבק;
+            ctrlמספר_פעמים_אות_בטקסט.לקיחת_טקסט_שהודבק += ctrlמספר_פעמים_אות_בטקסט_לקיחת_טקסט_שהודבק;
         }
 
         /// <summary>
         /// The pasted text arrives as sender and is copied to the word counter, so both counters
         /// share it.
         /// </summary>
-        void מספר_פעמים_אות_בטקסט1_לקיחת_טקסט_שהודבק(object sender, System.EventArgs e)
+        void ctrlמספר_פעמים_אות_בטקסט_לקיחת_טקסט_שהודבק(object sender, System.EventArgs e)
         {
             ctrlמספר_פעמים_מילה_בטקסט.טקסט = sender.ToString();
         }
