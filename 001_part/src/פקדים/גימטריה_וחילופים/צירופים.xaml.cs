@@ -47,7 +47,7 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
             {
                 LoggerBL.Log.Fatal("שגיאה התרחשה בזמן בדיקת צירופים");
                 LoggerBL.Log.Fatal(exc);
-                // Re-enabled here as well, since an exception before line 62 would otherwise leave
+                // Re-enabled here as well, since an exception while the list is built would otherwise leave
                 // the button disabled.
                 btnבדיקה.IsEnabled = true;
             }
