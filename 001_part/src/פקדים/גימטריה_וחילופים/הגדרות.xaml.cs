@@ -287,15 +287,15 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
                 LoggerBL.Log.Fatal(ex);
             }
         }
-        private void btnצבע_רקע_מספרים_SelectedColorChanged(System.Windows.Media.Color obj)
+        private void btnצבע_רקע_מספרים_SelectedColorChanged(System.Windows.Media.Color צבע)
         {
             try
             {
-                LoggerBL.Log.Debug("שינוי רקע מספרים מצבע {0} לצבע {1}", צבע_מספרים.צבע_רקע.ToString(), obj.ToString());
+                LoggerBL.Log.Debug("שינוי רקע מספרים מצבע {0} לצבע {1}", צבע_מספרים.צבע_רקע.ToString(), צבע.ToString());
                 // The picker gives a WPF media colour, but the saved settings keep a drawing
                 // colour, so it is converted before storing. The brush is rebuilt from the stored
                 // value.
-                צבע_מספרים.צבע_רקע = obj.MediaColorToDrawingColor();
+                צבע_מספרים.צבע_רקע = צבע.MediaColorToDrawingColor();
                 lstצבע_ייחודי_מספרים.Background = צבע_מספרים.צבע_רקע.DrawingColorToMediaBrush();
                 שמור();
                 LoggerBL.Log.Debug("צבע רקע מספרים שונה בהצלחה");
@@ -307,12 +307,12 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
             }
         }
 
-        private void btnצבע_גופן_מספרים_SelectedColorChanged(System.Windows.Media.Color obj)
+        private void btnצבע_גופן_מספרים_SelectedColorChanged(System.Windows.Media.Color צבע)
         {
             try
             {
-                LoggerBL.Log.Debug("שינוי גופן מספרים מצבע {0} לצבע {1}", צבע_מספרים.צבע_גופן.ToString(), obj.ToString());
-                צבע_מספרים.צבע_גופן = obj.MediaColorToDrawingColor();
+                LoggerBL.Log.Debug("שינוי גופן מספרים מצבע {0} לצבע {1}", צבע_מספרים.צבע_גופן.ToString(), צבע.ToString());
+                צבע_מספרים.צבע_גופן = צבע.MediaColorToDrawingColor();
                 lstצבע_ייחודי_מספרים.Foreground = צבע_מספרים.צבע_גופן.DrawingColorToMediaBrush();
                 שמור();
                 LoggerBL.Log.Debug("צבע גופן מספרים שונה בהצלחה");
@@ -469,12 +469,12 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
         }
 
 
-        private void btnצבע_רקע_מילים_SelectedColorChanged(System.Windows.Media.Color obj)
+        private void btnצבע_רקע_מילים_SelectedColorChanged(System.Windows.Media.Color צבע)
         {
             try
             {
-                LoggerBL.Log.Debug("שינוי רקע מילים מצבע {0} לצבע {1}", צבע_מילים.צבע_רקע.ToString(), obj.ToString());
-                צבע_מילים.צבע_רקע = obj.MediaColorToDrawingColor();
+                LoggerBL.Log.Debug("שינוי רקע מילים מצבע {0} לצבע {1}", צבע_מילים.צבע_רקע.ToString(), צבע.ToString());
+                צבע_מילים.צבע_רקע = צבע.MediaColorToDrawingColor();
                 lstצבע_ייחודי_מילים.Background = צבע_מילים.צבע_רקע.DrawingColorToMediaBrush();
                 שמור();
                 LoggerBL.Log.Debug("צבע רקע מילים שונה בהצלחה");
@@ -486,12 +486,12 @@ namespace חישוב_תורני.פקדים.גימטריה_וחילופים
             }
         }
 
-        private void btnצבע_גופן_מילים_SelectedColorChanged(System.Windows.Media.Color obj)
+        private void btnצבע_גופן_מילים_SelectedColorChanged(System.Windows.Media.Color צבע)
         {
             try
             {
-                LoggerBL.Log.Debug("שינוי גופן מילים מצבע {0} לצבע {1}", צבע_מילים.צבע_גופן.ToString(), obj.ToString());
-                צבע_מילים.צבע_גופן = obj.MediaColorToDrawingColor();
+                LoggerBL.Log.Debug("שינוי גופן מילים מצבע {0} לצבע {1}", צבע_מילים.צבע_גופן.ToString(), צבע.ToString());
+                צבע_מילים.צבע_גופן = צבע.MediaColorToDrawingColor();
                 lstצבע_ייחודי_מילים.Foreground = צבע_מילים.צבע_גופן.DrawingColorToMediaBrush();
                 שמור();
                 LoggerBL.Log.Debug("צבע גופן מילים שונה בהצלחה");
